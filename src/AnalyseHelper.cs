@@ -181,7 +181,7 @@ namespace wechatSaver
                 string htmlPath = Path.Combine(TotalConfig.mainDir, bizname, "html", timestr + "_" + art.artidx + ".html");
                 if (File.Exists(htmlPath))
                 {
-                    string html = CommonHelper.ReadTxt(htmlPath);
+                    string html = Utility.ReadTxt(htmlPath);
                     HtmlAgilityPack.HtmlDocument htmlDoc = new HtmlAgilityPack.HtmlDocument();
                     htmlDoc.LoadHtml(html);
                     int imgCount = GetMainContentImgCount(htmlDoc);

@@ -94,7 +94,7 @@ namespace wechatSaver
                 // sequences become line breaks.
                 htmlpath = System.IO.Path.Combine(taskconfig.HtmlDir, ToFileName(ArtInstance.pubdate + "_" + ArtInstance.artidx + "_txt.html"));
                 htmltxt = css1.txthtmlpre + ArtInstance.content.Replace("\\n", "<br>") + css1.txthtmlend;
-                CommonHelper.SaveTxt(htmltxt, htmlpath);
+                Utility.SaveTxt(htmltxt, htmlpath);
                 return "ok";
             }
             //---------改图片
@@ -369,8 +369,8 @@ namespace wechatSaver
 
                     ArtInstance.pubstamp = stampstr;
                     ArtInstance.pubdate = pubdate;
-                    ArtInstance.bizname = CommonHelper.FilterTitle(bizname);
-                    ArtInstance.title = CommonHelper.FilterTitle(title);
+                    ArtInstance.bizname = Utility.FilterTitle(bizname);
+                    ArtInstance.title = Utility.FilterTitle(title);
                     break;
                 }
             }
@@ -710,7 +710,7 @@ namespace wechatSaver
                             var digest = item["app_msg_ext_info"]["digest"].ToString();
                             var yuanwenurl = item["app_msg_ext_info"]["source_url"].ToString();
                             var author = item["app_msg_ext_info"]["author"].ToString();
-                            Dictionary<string, string> res = CommonHelper.GenDicFromUrl(arturl);
+                            Dictionary<string, string> res = JsonHelper.GenDicFromUrl(arturl);
                             // The position within the post comes from "idx", then "itemidx", and
                             // defaults to "1" when the link has neither.
                             string artidx = "1";
@@ -754,7 +754,7 @@ namespace wechatSaver
                             if (!arturls.Contains(arturl))
                             {
                                 arturls.Add(arturl);
-                                Dictionary<string, string> res = CommonHelper.GenDicFromUrl(arturl);
+                                Dictionary<string, string> res = JsonHelper.GenDicFromUrl(arturl);
                                 string artidx = "1";
                                 if (res.ContainsKey("idx"))
                                 {
@@ -1011,7 +1011,7 @@ namespace wechatSaver
             if (metanote != null)
             {
                 var representtxt = metanote.GetAttributeValue("content", "");
-                var dictb = CommonHelper.GenDicFromUrl(representtxt);
+                var dictb = JsonHelper.GenDicFromUrl(representtxt);
                 if (dictb.ContainsKey("__biz"))
                 {
                     return dictb["__biz"];

@@ -76,7 +76,7 @@ namespace wechatSaver
                     string first_cover = CommonHelper.finditemfromscript(nodestr, "msg_cdn_url", "", @"""");
 
 
-                    Dictionary<string, string> kvs = CommonHelper.GenDicFromUrl(bizurl);
+                    Dictionary<string, string> kvs = JsonHelper.GenDicFromUrl(bizurl);
                     // The indexer throws KeyNotFoundException if msg_link lacks __biz or idx.
                     biz = kvs["__biz"];
                     string idx = kvs["idx"];

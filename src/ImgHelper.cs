@@ -188,7 +188,7 @@ namespace wechatSaver
                 {
                     url = "http:" + url;
                 }
-                HttpWebRequest request = WebRequest.Create(url) as HttpWebRequest;
+                HttpWebRequest request = WebRequest.Create(CommonHelper.RedirectUrl(url)) as HttpWebRequest;
                 request.Proxy = null;
                 request.Timeout = 30000;
                 request.Method = "GET";

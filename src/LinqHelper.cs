@@ -1,4 +1,3 @@
-using FlaUI.Core.AutomationElements;
 using LinqToDB;
 using LinqToDB.Data;
 using Newtonsoft.Json;

@@ -1,6 +1,5 @@
 using DSkin.Controls;
 using DSkin.DirectUI;
-using ExtensionMethods;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

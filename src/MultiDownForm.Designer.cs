@@ -1087,5 +1087,905 @@ namespace wechatSaver
             // 
             this.panel_config.BackColor = System.Drawing.Color.Transparent;
         }
+
+        /// <summary>
+        ///  Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        ///  Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form 设计器生成的代码
+
+        /// <summary>
+        ///  设计器支持所需的方法 - 不要修改
+        ///  使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.skinAnimator1 = new CCWin.SkinControl.SkinAnimator(this.components);
+            this.skinTabControl1 = new CCWin.SkinControl.SkinTabControl();
+            this.skinTabPage6 = new CCWin.SkinControl.SkinTabPage();
+            this.btn_analyse = new System.Windows.Forms.Button();
+            this.btn_exportexcel = new System.Windows.Forms.Button();
+            this.btn_exportcomment = new System.Windows.Forms.Button();
+            this.panel3 = new System.Windows.Forms.Panel();
+            this.dSkinTabControl1 = new DSkin.Controls.DSkinTabControl();
+            this.dSkinTabPage5 = new DSkin.Controls.DSkinTabPage();
+            this.dSkinTabPage1 = new DSkin.Controls.DSkinTabPage();
+            this.dSkinTabPage2 = new DSkin.Controls.DSkinTabPage();
+            this.dSkinTabPage4 = new DSkin.Controls.DSkinTabPage();
+            this.dSkinTabPage6 = new DSkin.Controls.DSkinTabPage();
+            this.dSkinTabPage3 = new DSkin.Controls.DSkinTabPage();
+            this.dSkinTabPage7 = new DSkin.Controls.DSkinTabPage();
+            this.dgrv_avg = new DSkin.Controls.DSkinGridList();
+            this.dgrv_zonghe = new DSkin.Controls.DSkinGridList();
+            this.dlsb_vallst = new DSkin.Controls.DSkinListBox();
+            this.dgrv_barinfo1 = new DSkin.Controls.DSkinGridList();
+            this.flowLayoutPanel2 = new System.Windows.Forms.FlowLayoutPanel();
+            this.grv_anyArt = new DSkin.Controls.DSkinGridList();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.ddgr_word = new DSkin.Controls.DSkinGridList();
+            this.chart_xy = new wechatSaver.InitSafeChart();
+            this.chart_pubhour = new wechatSaver.InitSafeChart();
+            this.dSkinGridList1 = new DSkin.Controls.DSkinGridList();
+            this.chart1 = new wechatSaver.InitSafeChart();
+            this.dgv_comment = new System.Windows.Forms.DataGridView();
+            this.skinTabPage4 = new CCWin.SkinControl.SkinTabPage();
+            this.dSkinPanel1 = new DSkin.Controls.DSkinPanel();
+            this.panel_htmlrename = new System.Windows.Forms.Panel();
+            this.panel6 = new System.Windows.Forms.Panel();
+            this.btn_search = new System.Windows.Forms.Button();
+            this.lbl_serachinfo = new System.Windows.Forms.Label();
+            this.label43 = new System.Windows.Forms.Label();
+            this.txb_searchword = new System.Windows.Forms.TextBox();
+            this.label42 = new System.Windows.Forms.Label();
+            this.btn_htmlrename = new System.Windows.Forms.Button();
+            this.grv_searchresult = new DSkin.Controls.DSkinGridList();
+            this.skinTabPage8 = new CCWin.SkinControl.SkinTabPage();
+            this.button2 = new System.Windows.Forms.Button();
+            this.skinGroupBox2 = new CCWin.SkinControl.SkinGroupBox();
+            this.skinGroupBox1 = new CCWin.SkinControl.SkinGroupBox();
+            this.prg_art = new DSkin.Controls.DSkinPictureBox();
+            this.label18 = new System.Windows.Forms.Label();
+            this.btn_allart = new System.Windows.Forms.Button();
+            this.btn_getrecent = new System.Windows.Forms.Button();
+            this.label8 = new System.Windows.Forms.Label();
+            this.rdb_allart = new System.Windows.Forms.RadioButton();
+            this.rdb_recent = new System.Windows.Forms.RadioButton();
+            this.skinDateTimePicker_searchenddata = new CCWin.SkinControl.SkinDateTimePicker();
+            this.lbl_step3 = new System.Windows.Forms.Label();
+            this.label16 = new System.Windows.Forms.Label();
+            this.label3 = new System.Windows.Forms.Label();
+            this.txb_homeurl = new CCWin.SkinControl.SkinWaterTextBox();
+            this.btn_transurl = new System.Windows.Forms.Button();
+            this.txb_arturl = new CCWin.SkinControl.SkinWaterTextBox();
+            this.label17 = new System.Windows.Forms.Label();
+            this.btn_ArtComment = new System.Windows.Forms.Button();
+            this.label40 = new System.Windows.Forms.Label();
+            this.lbl_step5 = new System.Windows.Forms.Label();
+            this.label2 = new System.Windows.Forms.Label();
+            this.label1 = new System.Windows.Forms.Label();
+            this.skinTabPage7 = new CCWin.SkinControl.SkinTabPage();
+            this.grpbx_ceshi = new System.Windows.Forms.GroupBox();
+            this.linklabel_xieyi = new System.Windows.Forms.LinkLabel();
+            this.ckb_user = new System.Windows.Forms.CheckBox();
+            this.lbl_login = new System.Windows.Forms.Label();
+            this.btn_login = new System.Windows.Forms.Button();
+            this.skinTabPage3 = new CCWin.SkinControl.SkinTabPage();
+            this.btn_addmonitorbiz = new DSkin.Controls.DSkinButton();
+            this.panel_xiufu = new System.Windows.Forms.Panel();
+            this.ckb_xiufu = new System.Windows.Forms.CheckBox();
+            this.ckb_shoudong = new System.Windows.Forms.CheckBox();
+            this.label41 = new System.Windows.Forms.Label();
+            this.label123 = new System.Windows.Forms.Label();
+            this.btn_setpkg = new System.Windows.Forms.Button();
+            this.imageList1 = new System.Windows.Forms.ImageList(this.components);
+            this.txb_titan = new System.Windows.Forms.TextBox();
+            this.bgWorker_down = new System.ComponentModel.BackgroundWorker();
+            this.panel_kefu = new System.Windows.Forms.Panel();
+            this.dSkinLabel6 = new DSkin.Controls.DSkinLabel();
+            this.dSkinPictureBox1 = new DSkin.Controls.DSkinPictureBox();
+            this.lbl_buy2 = new DSkin.Controls.DSkinLabel();
+            this.panel_configmain = new System.Windows.Forms.Panel();
+            this.panel_configfix = new System.Windows.Forms.Panel();
+            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.dSkinLabel2 = new DSkin.Controls.DSkinLabel();
+            this.label25 = new System.Windows.Forms.Label();
+            this.label26 = new System.Windows.Forms.Label();
+            this.txb_waitseconds = new System.Windows.Forms.TextBox();
+            this.button1 = new System.Windows.Forms.Button();
+            this.txb_savedir = new System.Windows.Forms.TextBox();
+            this.panel_test = new System.Windows.Forms.Panel();
+            this.btn_setuppack = new System.Windows.Forms.Button();
+            this.label15 = new System.Windows.Forms.Label();
+            this.linkLabel1 = new System.Windows.Forms.LinkLabel();
+            this.label20 = new System.Windows.Forms.Label();
+            this.label10 = new System.Windows.Forms.Label();
+            this.btn_set = new System.Windows.Forms.Button();
+            this.label14 = new System.Windows.Forms.Label();
+            this.pb_buy2 = new DSkin.Controls.DSkinPictureBox();
+            this.lbl_buy = new DSkin.Controls.DSkinLabel();
+            this.skinTabPage1 = new CCWin.SkinControl.SkinTabPage();
+            this.browser_ad = new DSkin.Controls.DSkinMiniblink();
+            this.txb_downinfo = new System.Windows.Forms.TextBox();
+            this.panel2 = new System.Windows.Forms.Panel();
+            this.lbl_nowbiz = new System.Windows.Forms.Label();
+            this.ckb_artfilter = new System.Windows.Forms.CheckBox();
+            this.btn_start = new CCWin.SkinControl.SkinButton();
+            this.skinPanel_commentSource = new CCWin.SkinControl.SkinPanel();
+            this.panel_downinfo = new System.Windows.Forms.Panel();
+            this.gifBox1 = new CCWin.SkinControl.GifBox();
+            this.lbl_daoru = new System.Windows.Forms.Label();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.btn_loaddaochu = new System.Windows.Forms.Button();
+            this.ckb_filterSGtitle = new System.Windows.Forms.CheckBox();
+            this.txb_daoru = new System.Windows.Forms.TextBox();
+            this.txb_titleblack = new System.Windows.Forms.TextBox();
+            this.label29 = new System.Windows.Forms.Label();
+            this.lbl_loaddaochu = new System.Windows.Forms.Label();
+            this.btn_confirmfilter = new System.Windows.Forms.Button();
+            this.panel5 = new System.Windows.Forms.Panel();
+            this.txb_filtertitle = new System.Windows.Forms.TextBox();
+            this.label28 = new System.Windows.Forms.Label();
+            this.panel_date = new System.Windows.Forms.Panel();
+            this.ckb_bydate = new System.Windows.Forms.CheckBox();
+            this.ckb_comment = new System.Windows.Forms.CheckBox();
+            this.btn_loaddb = new System.Windows.Forms.Button();
+            this.ckb_transferpdf = new System.Windows.Forms.CheckBox();
+            this.ckb_downimg = new System.Windows.Forms.CheckBox();
+            this.ckb_idx_all = new System.Windows.Forms.CheckBox();
+            this.ckb_idx_8 = new System.Windows.Forms.CheckBox();
+            this.ckb_idx_6 = new System.Windows.Forms.CheckBox();
+            this.ckb_idx_7 = new System.Windows.Forms.CheckBox();
+            this.ckb_idx_4 = new System.Windows.Forms.CheckBox();
+            this.ckb_idx_5 = new System.Windows.Forms.CheckBox();
+            this.ckb_idx_3 = new System.Windows.Forms.CheckBox();
+            this.ckb_idx_2 = new System.Windows.Forms.CheckBox();
+            this.ckb_idx_1 = new System.Windows.Forms.CheckBox();
+            this.label12 = new System.Windows.Forms.Label();
+            this.dt_start = new System.Windows.Forms.DateTimePicker();
+            this.label13 = new System.Windows.Forms.Label();
+            this.dt_end = new System.Windows.Forms.DateTimePicker();
+            this.label4 = new System.Windows.Forms.Label();
+            this.lbl_mobile = new System.Windows.Forms.Label();
+            this.btn_listenAllInOne = new System.Windows.Forms.Button();
+            this.skinrd_pc = new CCWin.SkinControl.SkinRadioButton();
+            this.skinrd_mobile = new CCWin.SkinControl.SkinRadioButton();
+            this.dSkinTextBox2 = new DSkin.Controls.DSkinTextBox();
+            this.progressBar_pdf = new CCWin.SkinControl.SkinProgressBar();
+            this.label11 = new System.Windows.Forms.Label();
+            this.label7 = new System.Windows.Forms.Label();
+            this.label_report = new System.Windows.Forms.Label();
+            this.ProgressBar1 = new CCWin.SkinControl.SkinProgressBar();
+            this.button_cancel = new System.Windows.Forms.Button();
+            this.btn_readdowned = new System.Windows.Forms.Button();
+            this.label6 = new System.Windows.Forms.Label();
+            this.lbl_pdfmsg = new System.Windows.Forms.Label();
+            this.panel_config = new DSkin.Controls.DSkinPanel();
+            this.pb_buy = new System.Windows.Forms.PictureBox();
+            this.dSkinLabel5 = new DSkin.Controls.DSkinLabel();
+            this.lsb_bizlist = new DSkin.Controls.DSkinListBox();
+            this.dSkinFlowLayoutPanel1 = new DSkin.Controls.DSkinFlowLayoutPanel();
+            this.txb_artlistFromPage = new DSkin.Controls.DSkinTextBox();
+            this.browser_wxmenu = new DSkin.Controls.DSkinMiniblink();
+            this.btn_artlisthelpvideo = new System.Windows.Forms.Button();
+            this.dSkinLabel4 = new DSkin.Controls.DSkinLabel();
+            this.btn_openwxpage = new DSkin.Controls.DSkinButton();
+            this.btn_getMenu = new DSkin.Controls.DSkinButton();
+            this.txb_artsavedir = new DSkin.Controls.DSkinTextBox();
+            this.dSkinLabel3 = new DSkin.Controls.DSkinLabel();
+            this.btn_setwaitdown = new DSkin.Controls.DSkinButton();
+            this.txb_artPageUrl = new DSkin.Controls.DSkinTextBox();
+            this.btn_FetchArtlistFromPage = new DSkin.Controls.DSkinButton();
+            this.skinTabPage5 = new CCWin.SkinControl.SkinTabPage();
+            this.mb_main = new DSkin.Controls.DSkinMiniblink();
+            this.browser_userinfo = new DSkin.Controls.DSkinMiniblink();
+            this.button4 = new System.Windows.Forms.Button();
+            this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
+            this.bgWorker_search = new System.ComponentModel.BackgroundWorker();
+            this.bgWorker_analyse = new System.ComponentModel.BackgroundWorker();
+            this.bgworker_htmlrename = new System.ComponentModel.BackgroundWorker();
+            this.entityCommand1 = new System.Data.EntityClient.EntityCommand();
+            this.skinTabPage6.SuspendLayout();
+            this.panel3.SuspendLayout();
+            this.dSkinTabControl1.SuspendLayout();
+            this.dSkinTabPage5.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgrv_avg)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgrv_zonghe)).BeginInit();
+            this.dSkinTabPage1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgrv_barinfo1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dlsb_vallst)).BeginInit();
+            this.dSkinTabPage2.SuspendLayout();
+            this.flowLayoutPanel2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.grv_anyArt)).BeginInit();
+            this.groupBox1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.ddgr_word)).BeginInit();
+            this.dSkinTabPage4.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.chart_xy)).BeginInit();
+            this.dSkinTabPage6.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.chart_pubhour)).BeginInit();
+            this.dSkinTabPage3.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dSkinGridList1)).BeginInit();
+            this.dSkinTabPage7.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgv_comment)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chart1)).BeginInit();
+            this.skinTabPage4.SuspendLayout();
+            this.panel_htmlrename.SuspendLayout();
+            this.dSkinPanel1.SuspendLayout();
+            this.panel6.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.grv_searchresult)).BeginInit();
+            this.skinTabPage3.SuspendLayout();
+            this.panel_kefu.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+            this.panel_configmain.SuspendLayout();
+            this.panel_configfix.SuspendLayout();
+            this.panel_test.SuspendLayout();
+            this.skinTabPage1.SuspendLayout();
+            this.panel2.SuspendLayout();
+            this.panel1.SuspendLayout();
+            this.panel5.SuspendLayout();
+            this.panel_date.SuspendLayout();
+            this.skinPanel_commentSource.SuspendLayout();
+            this.panel_downinfo.SuspendLayout();
+            this.panel_config.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pb_buy)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lsb_bizlist)).BeginInit();
+            this.dSkinFlowLayoutPanel1.SuspendLayout();
+            this.skinTabControl1.SuspendLayout();
+            this.skinTabPage8.SuspendLayout();
+            this.skinTabPage5.SuspendLayout();
+            this.skinTabPage7.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // skinTabPage6
+            // 
+            this.skinTabPage6.BackColor = System.Drawing.Color.White;
+            this.skinTabPage6.Controls.Add(this.btn_analyse);
+            this.skinTabPage6.Controls.Add(this.btn_exportexcel);
+            this.skinTabPage6.Controls.Add(this.btn_exportcomment);
+            this.skinTabPage6.Controls.Add(this.panel3);
+            skinAnimator1.SetDecoration(this.skinTabPage6, DecorationType.None);
+            this.skinTabPage6.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.skinTabPage6.ImageIndex = 5;
+            this.skinTabPage6.Location = new System.Drawing.Point(0, 70);
+            this.skinTabPage6.Name = "skinTabPage6";
+            this.skinTabPage6.Size = new System.Drawing.Size(1244, 535);
+            this.skinTabPage6.TabIndex = 5;
+            this.skinTabPage6.TabItemImage = null;
+            this.skinTabPage6.Text = "分析";
+            // 
+            // btn_analyse
+            // 
+            skinAnimator1.SetDecoration(this.btn_analyse, DecorationType.None);
+            this.btn_analyse.Location = new System.Drawing.Point(12, 8);
+            this.btn_analyse.Name = "btn_analyse";
+            this.btn_analyse.Size = new System.Drawing.Size(90, 29);
+            this.btn_analyse.TabIndex = 1;
+            this.btn_analyse.Text = "开始分析";
+            this.btn_analyse.UseVisualStyleBackColor = true;
+            this.btn_analyse.Click += new System.EventHandler(this.btn_analyse_Click);
+            // 
+            // btn_exportexcel
+            // 
+            skinAnimator1.SetDecoration(this.btn_exportexcel, DecorationType.None);
+            this.btn_exportexcel.Location = new System.Drawing.Point(108, 8);
+            this.btn_exportexcel.Name = "btn_exportexcel";
+            this.btn_exportexcel.Size = new System.Drawing.Size(90, 29);
+            this.btn_exportexcel.TabIndex = 2;
+            this.btn_exportexcel.Text = "导出Excel";
+            this.btn_exportexcel.UseVisualStyleBackColor = true;
+            this.btn_exportexcel.Click += new System.EventHandler(this.btn_exportexcel_Click);
+            // 
+            // btn_exportcomment
+            // 
+            skinAnimator1.SetDecoration(this.btn_exportcomment, DecorationType.None);
+            this.btn_exportcomment.Location = new System.Drawing.Point(204, 8);
+            this.btn_exportcomment.Name = "btn_exportcomment";
+            this.btn_exportcomment.Size = new System.Drawing.Size(90, 29);
+            this.btn_exportcomment.TabIndex = 3;
+            this.btn_exportcomment.Text = "导出留言";
+            this.btn_exportcomment.UseVisualStyleBackColor = true;
+            this.btn_exportcomment.Click += new System.EventHandler(this.btn_exportcomment_Click);
+            // 
+            // panel3
+            // 
+            this.panel3.Controls.Add(this.dSkinTabControl1);
+            skinAnimator1.SetDecoration(this.panel3, DecorationType.None);
+            this.panel3.Location = new System.Drawing.Point(3, 43);
+            this.panel3.Name = "panel3";
+            this.panel3.Size = new System.Drawing.Size(1238, 489);
+            this.panel3.TabIndex = 0;
+            // 
+            // dSkinTabControl1
+            // 
+            this.dSkinTabControl1.Controls.Add(this.dSkinTabPage5);
+            this.dSkinTabControl1.Controls.Add(this.dSkinTabPage1);
+            this.dSkinTabControl1.Controls.Add(this.dSkinTabPage2);
+            this.dSkinTabControl1.Controls.Add(this.dSkinTabPage4);
+            this.dSkinTabControl1.Controls.Add(this.dSkinTabPage6);
+            this.dSkinTabControl1.Controls.Add(this.dSkinTabPage3);
+            this.dSkinTabControl1.Controls.Add(this.dSkinTabPage7);
+            skinAnimator1.SetDecoration(this.dSkinTabControl1, DecorationType.None);
+            this.dSkinTabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dSkinTabControl1.Location = new System.Drawing.Point(0, 0);
+            this.dSkinTabControl1.Name = "dSkinTabControl1";
+            this.dSkinTabControl1.SelectedIndex = 0;
+            this.dSkinTabControl1.Size = new System.Drawing.Size(1238, 489);
+            this.dSkinTabControl1.TabIndex = 0;
+            // 
+            // dSkinTabPage5
+            // 
+            this.dSkinTabPage5.Controls.Add(this.dgrv_avg);
+            this.dSkinTabPage5.Controls.Add(this.dgrv_zonghe);
+            skinAnimator1.SetDecoration(this.dSkinTabPage5, DecorationType.None);
+            this.dSkinTabPage5.Location = new System.Drawing.Point(4, 22);
+            this.dSkinTabPage5.Name = "dSkinTabPage5";
+            this.dSkinTabPage5.Padding = new System.Windows.Forms.Padding(3);
+            this.dSkinTabPage5.Size = new System.Drawing.Size(1230, 463);
+            this.dSkinTabPage5.TabIndex = 0;
+            this.dSkinTabPage5.Text = "综合";
+            this.dSkinTabPage5.UseVisualStyleBackColor = true;
+            // 
+            // dgrv_avg
+            // 
+            skinAnimator1.SetDecoration(this.dgrv_avg, DecorationType.None);
+            this.dgrv_avg.Location = new System.Drawing.Point(352, 6);
+            this.dgrv_avg.Name = "dgrv_avg";
+            this.dgrv_avg.Size = new System.Drawing.Size(600, 450);
+            this.dgrv_avg.TabIndex = 1;
+            // 
+            // dgrv_zonghe
+            // 
+            skinAnimator1.SetDecoration(this.dgrv_zonghe, DecorationType.None);
+            this.dgrv_zonghe.Location = new System.Drawing.Point(6, 6);
+            this.dgrv_zonghe.Name = "dgrv_zonghe";
+            this.dgrv_zonghe.Size = new System.Drawing.Size(340, 450);
+            this.dgrv_zonghe.TabIndex = 0;
+            // 
+            // dSkinTabPage1
+            // 
+            this.dSkinTabPage1.Controls.Add(this.dlsb_vallst);
+            this.dSkinTabPage1.Controls.Add(this.dgrv_barinfo1);
+            skinAnimator1.SetDecoration(this.dSkinTabPage1, DecorationType.None);
+            this.dSkinTabPage1.Location = new System.Drawing.Point(4, 22);
+            this.dSkinTabPage1.Name = "dSkinTabPage1";
+            this.dSkinTabPage1.Padding = new System.Windows.Forms.Padding(3);
+            this.dSkinTabPage1.Size = new System.Drawing.Size(1230, 463);
+            this.dSkinTabPage1.TabIndex = 1;
+            this.dSkinTabPage1.Text = "数值分布";
+            this.dSkinTabPage1.UseVisualStyleBackColor = true;
+            // 
+            // dlsb_vallst
+            // 
+            skinAnimator1.SetDecoration(this.dlsb_vallst, DecorationType.None);
+            this.dlsb_vallst.Location = new System.Drawing.Point(712, 6);
+            this.dlsb_vallst.Name = "dlsb_vallst";
+            this.dlsb_vallst.ScrollBarWidth = 12;
+            this.dlsb_vallst.SelectionMode = DSkin.Controls.SelectionModes.One;
+            this.dlsb_vallst.Size = new System.Drawing.Size(200, 450);
+            this.dlsb_vallst.TabIndex = 1;
+            this.dlsb_vallst.Value = 0D;
+            // 
+            // dgrv_barinfo1
+            // 
+            skinAnimator1.SetDecoration(this.dgrv_barinfo1, DecorationType.None);
+            this.dgrv_barinfo1.Location = new System.Drawing.Point(6, 6);
+            this.dgrv_barinfo1.Name = "dgrv_barinfo1";
+            this.dgrv_barinfo1.Size = new System.Drawing.Size(700, 450);
+            this.dgrv_barinfo1.TabIndex = 0;
+            // 
+            // dSkinTabPage2
+            // 
+            this.dSkinTabPage2.Controls.Add(this.flowLayoutPanel2);
+            skinAnimator1.SetDecoration(this.dSkinTabPage2, DecorationType.None);
+            this.dSkinTabPage2.Location = new System.Drawing.Point(4, 22);
+            this.dSkinTabPage2.Name = "dSkinTabPage2";
+            this.dSkinTabPage2.Padding = new System.Windows.Forms.Padding(3);
+            this.dSkinTabPage2.Size = new System.Drawing.Size(1230, 463);
+            this.dSkinTabPage2.TabIndex = 2;
+            this.dSkinTabPage2.Text = "关键词";
+            this.dSkinTabPage2.UseVisualStyleBackColor = true;
+            // 
+            // flowLayoutPanel2
+            // 
+            this.flowLayoutPanel2.Controls.Add(this.grv_anyArt);
+            this.flowLayoutPanel2.Controls.Add(this.groupBox1);
+            skinAnimator1.SetDecoration(this.flowLayoutPanel2, DecorationType.None);
+            this.flowLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.flowLayoutPanel2.Location = new System.Drawing.Point(3, 3);
+            this.flowLayoutPanel2.Name = "flowLayoutPanel2";
+            this.flowLayoutPanel2.Size = new System.Drawing.Size(1224, 457);
+            this.flowLayoutPanel2.TabIndex = 0;
+            // 
+            // grv_anyArt
+            // 
+            skinAnimator1.SetDecoration(this.grv_anyArt, DecorationType.None);
+            this.grv_anyArt.Location = new System.Drawing.Point(3, 3);
+            this.grv_anyArt.Name = "grv_anyArt";
+            this.grv_anyArt.Size = new System.Drawing.Size(880, 440);
+            this.grv_anyArt.TabIndex = 0;
+            // 
+            // groupBox1
+            // 
+            this.groupBox1.Controls.Add(this.ddgr_word);
+            skinAnimator1.SetDecoration(this.groupBox1, DecorationType.None);
+            this.groupBox1.Location = new System.Drawing.Point(889, 3);
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Size = new System.Drawing.Size(320, 440);
+            this.groupBox1.TabIndex = 1;
+            this.groupBox1.TabStop = false;
+            this.groupBox1.Text = "高频词";
+            // 
+            // ddgr_word
+            // 
+            skinAnimator1.SetDecoration(this.ddgr_word, DecorationType.None);
+            this.ddgr_word.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ddgr_word.Location = new System.Drawing.Point(3, 17);
+            this.ddgr_word.Name = "ddgr_word";
+            this.ddgr_word.Size = new System.Drawing.Size(314, 420);
+            this.ddgr_word.TabIndex = 0;
+            // 
+            // dSkinTabPage4
+            // 
+            this.dSkinTabPage4.Controls.Add(this.chart_xy);
+            skinAnimator1.SetDecoration(this.dSkinTabPage4, DecorationType.None);
+            this.dSkinTabPage4.Location = new System.Drawing.Point(4, 22);
+            this.dSkinTabPage4.Name = "dSkinTabPage4";
+            this.dSkinTabPage4.Padding = new System.Windows.Forms.Padding(3);
+            this.dSkinTabPage4.Size = new System.Drawing.Size(1230, 463);
+            this.dSkinTabPage4.TabIndex = 3;
+            this.dSkinTabPage4.Text = "发文趋势";
+            this.dSkinTabPage4.UseVisualStyleBackColor = true;
+            // 
+            // chart_xy
+            // 
+            skinAnimator1.SetDecoration(this.chart_xy, DecorationType.None);
+            this.chart_xy.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.chart_xy.Location = new System.Drawing.Point(3, 3);
+            this.chart_xy.Name = "chart_xy";
+            this.chart_xy.Size = new System.Drawing.Size(1224, 457);
+            this.chart_xy.TabIndex = 0;
+            this.chart_xy.Text = "chart_xy";
+            // 
+            // dSkinTabPage6
+            // 
+            this.dSkinTabPage6.Controls.Add(this.chart_pubhour);
+            skinAnimator1.SetDecoration(this.dSkinTabPage6, DecorationType.None);
+            this.dSkinTabPage6.Location = new System.Drawing.Point(4, 22);
+            this.dSkinTabPage6.Name = "dSkinTabPage6";
+            this.dSkinTabPage6.Padding = new System.Windows.Forms.Padding(3);
+            this.dSkinTabPage6.Size = new System.Drawing.Size(1230, 463);
+            this.dSkinTabPage6.TabIndex = 4;
+            this.dSkinTabPage6.Text = "发文时段";
+            this.dSkinTabPage6.UseVisualStyleBackColor = true;
+            // 
+            // chart_pubhour
+            // 
+            skinAnimator1.SetDecoration(this.chart_pubhour, DecorationType.None);
+            this.chart_pubhour.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.chart_pubhour.Location = new System.Drawing.Point(3, 3);
+            this.chart_pubhour.Name = "chart_pubhour";
+            this.chart_pubhour.Size = new System.Drawing.Size(1224, 457);
+            this.chart_pubhour.TabIndex = 0;
+            this.chart_pubhour.Text = "chart_pubhour";
+            // 
+            // dSkinTabPage3
+            // 
+            this.dSkinTabPage3.Controls.Add(this.dSkinGridList1);
+            skinAnimator1.SetDecoration(this.dSkinTabPage3, DecorationType.None);
+            this.dSkinTabPage3.Location = new System.Drawing.Point(4, 22);
+            this.dSkinTabPage3.Name = "dSkinTabPage3";
+            this.dSkinTabPage3.Padding = new System.Windows.Forms.Padding(3);
+            this.dSkinTabPage3.Size = new System.Drawing.Size(1230, 463);
+            this.dSkinTabPage3.TabIndex = 5;
+            this.dSkinTabPage3.Text = "文章列表";
+            this.dSkinTabPage3.UseVisualStyleBackColor = true;
+            // 
+            // dSkinGridList1
+            // 
+            skinAnimator1.SetDecoration(this.dSkinGridList1, DecorationType.None);
+            this.dSkinGridList1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dSkinGridList1.Location = new System.Drawing.Point(3, 3);
+            this.dSkinGridList1.Name = "dSkinGridList1";
+            this.dSkinGridList1.Size = new System.Drawing.Size(1224, 457);
+            this.dSkinGridList1.TabIndex = 0;
+            this.dSkinGridList1.Text = "dSkinGridList1";
+            // 
+            // dSkinTabPage7
+            // 
+            this.dSkinTabPage7.Controls.Add(this.chart1);
+            this.dSkinTabPage7.Controls.Add(this.dgv_comment);
+            skinAnimator1.SetDecoration(this.dSkinTabPage7, DecorationType.None);
+            this.dSkinTabPage7.Location = new System.Drawing.Point(4, 22);
+            this.dSkinTabPage7.Name = "dSkinTabPage7";
+            this.dSkinTabPage7.Padding = new System.Windows.Forms.Padding(3);
+            this.dSkinTabPage7.Size = new System.Drawing.Size(1230, 463);
+            this.dSkinTabPage7.TabIndex = 6;
+            this.dSkinTabPage7.Text = "留言";
+            this.dSkinTabPage7.UseVisualStyleBackColor = true;
+            // 
+            // chart1
+            // 
+            skinAnimator1.SetDecoration(this.chart1, DecorationType.None);
+            this.chart1.Location = new System.Drawing.Point(712, 6);
+            this.chart1.Name = "chart1";
+            this.chart1.Size = new System.Drawing.Size(512, 450);
+            this.chart1.TabIndex = 1;
+            this.chart1.Text = "chart1";
+            // 
+            // dgv_comment
+            // 
+            this.dgv_comment.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            skinAnimator1.SetDecoration(this.dgv_comment, DecorationType.None);
+            this.dgv_comment.Location = new System.Drawing.Point(6, 6);
+            this.dgv_comment.Name = "dgv_comment";
+            this.dgv_comment.RowTemplate.Height = 23;
+            this.dgv_comment.Size = new System.Drawing.Size(700, 450);
+            this.dgv_comment.TabIndex = 0;
+            // 
+            // skinTabPage4
+            // 
+            this.skinTabPage4.BackColor = System.Drawing.Color.White;
+            this.skinTabPage4.Controls.Add(this.dSkinPanel1);
+            this.skinTabPage4.Controls.Add(this.panel_htmlrename);
+            this.skinTabPage4.Controls.Add(this.panel6);
+            skinAnimator1.SetDecoration(this.skinTabPage4, DecorationType.None);
+            this.skinTabPage4.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.skinTabPage4.ImageIndex = 1;
+            this.skinTabPage4.Location = new System.Drawing.Point(0, 70);
+            this.skinTabPage4.Name = "skinTabPage4";
+            this.skinTabPage4.Size = new System.Drawing.Size(1244, 535);
+            this.skinTabPage4.TabIndex = 3;
+            this.skinTabPage4.TabItemImage = null;
+            this.skinTabPage4.Text = "搜索";
+            // 
+            // dSkinPanel1
+            // 
+            this.dSkinPanel1.BackColor = System.Drawing.Color.Transparent;
+            this.dSkinPanel1.Controls.Add(this.btn_search);
+            this.dSkinPanel1.Controls.Add(this.lbl_serachinfo);
+            this.dSkinPanel1.Controls.Add(this.label43);
+            this.dSkinPanel1.Controls.Add(this.txb_searchword);
+            this.dSkinPanel1.Controls.Add(this.label42);
+            skinAnimator1.SetDecoration(this.dSkinPanel1, DecorationType.None);
+            this.dSkinPanel1.Location = new System.Drawing.Point(3, 3);
+            this.dSkinPanel1.Name = "dSkinPanel1";
+            this.dSkinPanel1.Size = new System.Drawing.Size(660, 70);
+            this.dSkinPanel1.TabIndex = 0;
+            this.dSkinPanel1.Text = "dSkinPanel1";
+            // 
+            // btn_search
+            // 
+            skinAnimator1.SetDecoration(this.btn_search, DecorationType.None);
+            this.btn_search.Location = new System.Drawing.Point(437, 16);
+            this.btn_search.Name = "btn_search";
+            this.btn_search.Size = new System.Drawing.Size(75, 23);
+            this.btn_search.TabIndex = 91;
+            this.btn_search.Text = "搜索";
+            this.btn_search.UseVisualStyleBackColor = true;
+            this.btn_search.Click += new System.EventHandler(this.btn_search_Click);
+            // 
+            // panel_htmlrename
+            // 
+            this.panel_htmlrename.Controls.Add(this.btn_htmlrename);
+            skinAnimator1.SetDecoration(this.panel_htmlrename, DecorationType.None);
+            this.panel_htmlrename.Location = new System.Drawing.Point(669, 3);
+            this.panel_htmlrename.Name = "panel_htmlrename";
+            this.panel_htmlrename.Size = new System.Drawing.Size(300, 70);
+            this.panel_htmlrename.TabIndex = 1;
+            // 
+            // btn_htmlrename
+            // 
+            skinAnimator1.SetDecoration(this.btn_htmlrename, DecorationType.None);
+            this.btn_htmlrename.Location = new System.Drawing.Point(12, 16);
+            this.btn_htmlrename.Name = "btn_htmlrename";
+            this.btn_htmlrename.Size = new System.Drawing.Size(75, 23);
+            this.btn_htmlrename.TabIndex = 0;
+            this.btn_htmlrename.Text = "重命名";
+            this.btn_htmlrename.UseVisualStyleBackColor = true;
+            this.btn_htmlrename.Click += new System.EventHandler(this.btn_htmlrename_Click);
+            // 
+            // panel6
+            // 
+            this.panel6.Controls.Add(this.grv_searchresult);
+            skinAnimator1.SetDecoration(this.panel6, DecorationType.None);
+            this.panel6.Location = new System.Drawing.Point(3, 79);
+            this.panel6.Name = "panel6";
+            this.panel6.Size = new System.Drawing.Size(1238, 453);
+            this.panel6.TabIndex = 2;
+            // 
+            // grv_searchresult
+            // 
+            skinAnimator1.SetDecoration(this.grv_searchresult, DecorationType.None);
+            this.grv_searchresult.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.grv_searchresult.Location = new System.Drawing.Point(0, 0);
+            this.grv_searchresult.Name = "grv_searchresult";
+            this.grv_searchresult.Size = new System.Drawing.Size(1238, 453);
+            this.grv_searchresult.TabIndex = 0;
+            // 
+            // skinTabPage8
+            // 
+            this.skinTabPage8.Controls.Add(this.button2);
+            this.skinTabPage8.Controls.Add(this.skinGroupBox2);
+            this.skinTabPage8.Controls.Add(this.skinGroupBox1);
+            // 
+            // skinGroupBox1
+            // 
+            this.skinGroupBox1.Controls.Add(this.prg_art);
+            this.skinGroupBox1.Controls.Add(this.label18);
+            this.skinGroupBox1.Controls.Add(this.btn_allart);
+            this.skinGroupBox1.Controls.Add(this.btn_getrecent);
+            this.skinGroupBox1.Controls.Add(this.label8);
+            this.skinGroupBox1.Controls.Add(this.rdb_allart);
+            this.skinGroupBox1.Controls.Add(this.rdb_recent);
+            this.skinGroupBox1.Controls.Add(this.skinDateTimePicker_searchenddata);
+            this.skinGroupBox1.Controls.Add(this.lbl_step3);
+            this.skinGroupBox1.Controls.Add(this.label16);
+            this.skinGroupBox1.Controls.Add(this.label3);
+            this.skinGroupBox1.Controls.Add(this.txb_homeurl);
+            this.skinGroupBox1.Controls.Add(this.btn_transurl);
+            this.skinGroupBox1.Controls.Add(this.txb_arturl);
+            this.skinGroupBox1.Controls.Add(this.label17);
+            // 
+            // skinGroupBox2
+            // 
+            this.skinGroupBox2.Controls.Add(this.btn_ArtComment);
+            this.skinGroupBox2.Controls.Add(this.label40);
+            this.skinGroupBox2.Controls.Add(this.lbl_step5);
+            this.skinGroupBox2.Controls.Add(this.label2);
+            this.skinGroupBox2.Controls.Add(this.label1);
+            // 
+            // skinTabPage7
+            // 
+            this.skinTabPage7.Controls.Add(this.grpbx_ceshi);
+            // 
+            // grpbx_ceshi
+            // 
+            this.grpbx_ceshi.Controls.Add(this.linklabel_xieyi);
+            this.grpbx_ceshi.Controls.Add(this.ckb_user);
+            this.grpbx_ceshi.Controls.Add(this.lbl_login);
+            this.grpbx_ceshi.Controls.Add(this.btn_login);
+            // 
+            // skinTabPage3
+            // 
+            this.skinTabPage3.Controls.Add(this.btn_addmonitorbiz);
+            this.skinTabPage3.Controls.Add(this.panel_xiufu);
+            this.skinTabPage3.Controls.Add(this.ckb_xiufu);
+            // 
+            // panel_xiufu
+            // 
+            this.panel_xiufu.Controls.Add(this.ckb_shoudong);
+            this.panel_xiufu.Controls.Add(this.label41);
+            this.panel_xiufu.Controls.Add(this.label123);
+            this.panel_xiufu.Controls.Add(this.btn_setpkg);
+            // 
+            // imageList1
+            // 
+            this.imageList1.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
+            this.imageList1.ImageSize = new System.Drawing.Size(39, 39);
+            this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
+            // 
+            // txb_titan
+            // 
+            skinAnimator1.SetDecoration(this.txb_titan, DecorationType.None);
+            this.txb_titan.Location = new System.Drawing.Point(782, 651);
+            this.txb_titan.Name = "txb_titan";
+            this.txb_titan.Size = new System.Drawing.Size(100, 21);
+            this.txb_titan.TabIndex = 3;
+            this.txb_titan.Visible = false;
+            // 
+            // bgWorker_down
+            // 
+            this.bgWorker_down.WorkerReportsProgress = true;
+            this.bgWorker_down.WorkerSupportsCancellation = true;
+            this.bgWorker_down.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgWorker_down_DoWork);
+            this.bgWorker_down.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.bgWorker_down_ProgressChanged);
+            this.bgWorker_down.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bgWorker_down_RunWorkerCompleted);
+            // 
+            // label42
+            // 
+            this.InitializeComponentPart4();
+            this.InitializeComponentPart5();
+        }
+
+        #endregion
+
+        private CCWin.SkinControl.SkinAnimator skinAnimator1;
+        private CCWin.SkinControl.SkinTabControl skinTabControl1;
+        private CCWin.SkinControl.SkinTabPage skinTabPage6;
+        private System.Windows.Forms.Button btn_analyse;
+        private System.Windows.Forms.Button btn_exportexcel;
+        private System.Windows.Forms.Button btn_exportcomment;
+        private System.Windows.Forms.Panel panel3;
+        private DSkin.Controls.DSkinTabControl dSkinTabControl1;
+        private DSkin.Controls.DSkinTabPage dSkinTabPage5;
+        private DSkin.Controls.DSkinTabPage dSkinTabPage1;
+        private DSkin.Controls.DSkinTabPage dSkinTabPage2;
+        private DSkin.Controls.DSkinTabPage dSkinTabPage4;
+        private DSkin.Controls.DSkinTabPage dSkinTabPage6;
+        private DSkin.Controls.DSkinTabPage dSkinTabPage3;
+        private DSkin.Controls.DSkinTabPage dSkinTabPage7;
+        private DSkin.Controls.DSkinGridList dgrv_avg;
+        private DSkin.Controls.DSkinGridList dgrv_zonghe;
+        private DSkin.Controls.DSkinListBox dlsb_vallst;
+        private DSkin.Controls.DSkinGridList dgrv_barinfo1;
+        private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel2;
+        private DSkin.Controls.DSkinGridList grv_anyArt;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private DSkin.Controls.DSkinGridList ddgr_word;
+        private System.Windows.Forms.DataVisualization.Charting.Chart chart_xy;
+        private System.Windows.Forms.DataVisualization.Charting.Chart chart_pubhour;
+        private DSkin.Controls.DSkinGridList dSkinGridList1;
+        private System.Windows.Forms.DataVisualization.Charting.Chart chart1;
+        private System.Windows.Forms.DataGridView dgv_comment;
+        private CCWin.SkinControl.SkinTabPage skinTabPage4;
+        private DSkin.Controls.DSkinPanel dSkinPanel1;
+        private System.Windows.Forms.Panel panel_htmlrename;
+        private System.Windows.Forms.Panel panel6;
+        private System.Windows.Forms.Button btn_search;
+        private System.Windows.Forms.Label lbl_serachinfo;
+        private System.Windows.Forms.Label label43;
+        private System.Windows.Forms.TextBox txb_searchword;
+        private System.Windows.Forms.Label label42;
+        private System.Windows.Forms.Button btn_htmlrename;
+        private DSkin.Controls.DSkinGridList grv_searchresult;
+        private CCWin.SkinControl.SkinTabPage skinTabPage8;
+        private System.Windows.Forms.Button button2;
+        private CCWin.SkinControl.SkinGroupBox skinGroupBox2;
+        private CCWin.SkinControl.SkinGroupBox skinGroupBox1;
+        private DSkin.Controls.DSkinPictureBox prg_art;
+        private System.Windows.Forms.Label label18;
+        private System.Windows.Forms.Button btn_allart;
+        private System.Windows.Forms.Button btn_getrecent;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.RadioButton rdb_allart;
+        private System.Windows.Forms.RadioButton rdb_recent;
+        private CCWin.SkinControl.SkinDateTimePicker skinDateTimePicker_searchenddata;
+        private System.Windows.Forms.Label lbl_step3;
+        private System.Windows.Forms.Label label16;
+        private System.Windows.Forms.Label label3;
+        private CCWin.SkinControl.SkinWaterTextBox txb_homeurl;
+        private System.Windows.Forms.Button btn_transurl;
+        private CCWin.SkinControl.SkinWaterTextBox txb_arturl;
+        private System.Windows.Forms.Label label17;
+        private System.Windows.Forms.Button btn_ArtComment;
+        private System.Windows.Forms.Label label40;
+        private System.Windows.Forms.Label lbl_step5;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label label1;
+        private CCWin.SkinControl.SkinTabPage skinTabPage7;
+        private System.Windows.Forms.GroupBox grpbx_ceshi;
+        private System.Windows.Forms.LinkLabel linklabel_xieyi;
+        private System.Windows.Forms.CheckBox ckb_user;
+        private System.Windows.Forms.Label lbl_login;
+        private System.Windows.Forms.Button btn_login;
+        private CCWin.SkinControl.SkinTabPage skinTabPage3;
+        private DSkin.Controls.DSkinButton btn_addmonitorbiz;
+        private System.Windows.Forms.Panel panel_xiufu;
+        private System.Windows.Forms.CheckBox ckb_xiufu;
+        private System.Windows.Forms.CheckBox ckb_shoudong;
+        private System.Windows.Forms.Label label41;
+        private System.Windows.Forms.Label label123;
+        private System.Windows.Forms.Button btn_setpkg;
+        private System.Windows.Forms.ImageList imageList1;
+        private System.Windows.Forms.TextBox txb_titan;
+        private System.ComponentModel.BackgroundWorker bgWorker_down;
+        private System.Windows.Forms.Panel panel_kefu;
+        private DSkin.Controls.DSkinLabel dSkinLabel6;
+        private DSkin.Controls.DSkinPictureBox dSkinPictureBox1;
+        private DSkin.Controls.DSkinLabel lbl_buy2;
+        private System.Windows.Forms.Panel panel_configmain;
+        private System.Windows.Forms.Panel panel_configfix;
+        private System.Windows.Forms.PictureBox pictureBox1;
+        private DSkin.Controls.DSkinLabel dSkinLabel2;
+        private System.Windows.Forms.Label label25;
+        private System.Windows.Forms.Label label26;
+        private System.Windows.Forms.TextBox txb_waitseconds;
+        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.TextBox txb_savedir;
+        private System.Windows.Forms.Panel panel_test;
+        private System.Windows.Forms.Button btn_setuppack;
+        private System.Windows.Forms.Label label15;
+        private System.Windows.Forms.LinkLabel linkLabel1;
+        private System.Windows.Forms.Label label20;
+        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.Button btn_set;
+        private System.Windows.Forms.Label label14;
+        private DSkin.Controls.DSkinPictureBox pb_buy2;
+        private DSkin.Controls.DSkinLabel lbl_buy;
+        private CCWin.SkinControl.SkinTabPage skinTabPage1;
+        private DSkin.Controls.DSkinMiniblink browser_ad;
+        private System.Windows.Forms.TextBox txb_downinfo;
+        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.Label lbl_nowbiz;
+        private System.Windows.Forms.CheckBox ckb_artfilter;
+        private CCWin.SkinControl.SkinButton btn_start;
+        private CCWin.SkinControl.SkinPanel skinPanel_commentSource;
+        private System.Windows.Forms.Panel panel_downinfo;
+        private CCWin.SkinControl.GifBox gifBox1;
+        private System.Windows.Forms.Label lbl_daoru;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Button btn_loaddaochu;
+        private System.Windows.Forms.CheckBox ckb_filterSGtitle;
+        private System.Windows.Forms.TextBox txb_daoru;
+        private System.Windows.Forms.TextBox txb_titleblack;
+        private System.Windows.Forms.Label label29;
+        private System.Windows.Forms.Label lbl_loaddaochu;
+        private System.Windows.Forms.Button btn_confirmfilter;
+        private System.Windows.Forms.Panel panel5;
+        private System.Windows.Forms.TextBox txb_filtertitle;
+        private System.Windows.Forms.Label label28;
+        private System.Windows.Forms.Panel panel_date;
+        private System.Windows.Forms.CheckBox ckb_bydate;
+        private System.Windows.Forms.CheckBox ckb_comment;
+        private System.Windows.Forms.Button btn_loaddb;
+        private System.Windows.Forms.CheckBox ckb_transferpdf;
+        private System.Windows.Forms.CheckBox ckb_downimg;
+        private System.Windows.Forms.CheckBox ckb_idx_all;
+        private System.Windows.Forms.CheckBox ckb_idx_8;
+        private System.Windows.Forms.CheckBox ckb_idx_6;
+        private System.Windows.Forms.CheckBox ckb_idx_7;
+        private System.Windows.Forms.CheckBox ckb_idx_4;
+        private System.Windows.Forms.CheckBox ckb_idx_5;
+        private System.Windows.Forms.CheckBox ckb_idx_3;
+        private System.Windows.Forms.CheckBox ckb_idx_2;
+        private System.Windows.Forms.CheckBox ckb_idx_1;
+        private System.Windows.Forms.Label label12;
+        private System.Windows.Forms.DateTimePicker dt_start;
+        private System.Windows.Forms.Label label13;
+        private System.Windows.Forms.DateTimePicker dt_end;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label lbl_mobile;
+        private System.Windows.Forms.Button btn_listenAllInOne;
+        private CCWin.SkinControl.SkinRadioButton skinrd_pc;
+        private CCWin.SkinControl.SkinRadioButton skinrd_mobile;
+        private DSkin.Controls.DSkinTextBox dSkinTextBox2;
+        private CCWin.SkinControl.SkinProgressBar progressBar_pdf;
+        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label label_report;
+        private CCWin.SkinControl.SkinProgressBar ProgressBar1;
+        private System.Windows.Forms.Button button_cancel;
+        private System.Windows.Forms.Button btn_readdowned;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.Label lbl_pdfmsg;
+        private DSkin.Controls.DSkinPanel panel_config;
+        private System.Windows.Forms.PictureBox pb_buy;
+        private DSkin.Controls.DSkinLabel dSkinLabel5;
+        private DSkin.Controls.DSkinListBox lsb_bizlist;
+        private DSkin.Controls.DSkinFlowLayoutPanel dSkinFlowLayoutPanel1;
+        private DSkin.Controls.DSkinTextBox txb_artlistFromPage;
+        private DSkin.Controls.DSkinMiniblink browser_wxmenu;
+        private System.Windows.Forms.Button btn_artlisthelpvideo;
+        private DSkin.Controls.DSkinLabel dSkinLabel4;
+        private DSkin.Controls.DSkinButton btn_openwxpage;
+        private DSkin.Controls.DSkinButton btn_getMenu;
+        private DSkin.Controls.DSkinTextBox txb_artsavedir;
+        private DSkin.Controls.DSkinLabel dSkinLabel3;
+        private DSkin.Controls.DSkinButton btn_setwaitdown;
+        private DSkin.Controls.DSkinTextBox txb_artPageUrl;
+        private DSkin.Controls.DSkinButton btn_FetchArtlistFromPage;
+        private CCWin.SkinControl.SkinTabPage skinTabPage5;
+        private DSkin.Controls.DSkinMiniblink mb_main;
+        private DSkin.Controls.DSkinMiniblink browser_userinfo;
+        private System.Windows.Forms.Button button4;
+        private System.Windows.Forms.SaveFileDialog saveFileDialog1;
+        private System.ComponentModel.BackgroundWorker bgWorker_search;
+        private System.ComponentModel.BackgroundWorker bgWorker_analyse;
+        private System.ComponentModel.BackgroundWorker bgworker_htmlrename;
+        private System.Data.EntityClient.EntityCommand entityCommand1;
     }
 }

@@ -187,7 +187,7 @@ namespace wechatSaver
         {
             if (fiddlerurl.Length > 5)
             {
-                fiddlerurlDict = CommonHelper.GenDicFromUrl(fiddlerurl);
+                fiddlerurlDict = JsonHelper.GenDicFromUrl(fiddlerurl);
             }
         }
         /// <summary>
@@ -213,7 +213,7 @@ namespace wechatSaver
                     hasMsgLink = true;
                     targettxt = artinnertxt;
                     re = CommonHelper.finditemfromscript_d(targettxt, "d.msg_link");
-                    artDict = CommonHelper.GenDicFromUrl(re);
+                    artDict = JsonHelper.GenDicFromUrl(re);
                     artDict["commentid"] = "";
                     // The raw value can be a JS fallback expression such as "'123' || ''". Only
                     // the first "||" operand is kept, with its quotes stripped.
@@ -296,7 +296,7 @@ namespace wechatSaver
                     hasMsgLink = true;
                     targettxt = artinnertxt;
                     re =CommonHelper.finditemfromscript(targettxt, "msg_link");
-                    artDict = CommonHelper.GenDicFromUrl(re);
+                    artDict = JsonHelper.GenDicFromUrl(re);
                     string appmsgidstr =CommonHelper.finditemfromscript(targettxt, "appmsgid");
                     string[] splitor = { "||" };
                     artDict["appmsgid"] = "";
@@ -1013,7 +1013,7 @@ namespace wechatSaver
                     {
                         used_Url.Add(crawl_link_tmp);
                         // content_url must carry an idx parameter, or the indexer throws.
-                        string ser = CommonHelper.GenDicFromUrl(crawl_link_tmp)["idx"];
+                        string ser = JsonHelper.GenDicFromUrl(crawl_link_tmp)["idx"];
                         Article a = new Article(i.ToString(), biz, bizname, date_tmp, ser, crawl_link_tmp, title_tmp, appmsgtype, "");
                         ret.Add(a);
                     }
@@ -1034,7 +1034,7 @@ namespace wechatSaver
                             if (!used_Url.Contains(crawl_link_tmp))
                             {
                                 used_Url.Add(crawl_link_tmp);
-                                string ser = CommonHelper.GenDicFromUrl(crawl_link_tmp)["idx"];
+                                string ser = JsonHelper.GenDicFromUrl(crawl_link_tmp)["idx"];
                                 Article a = new Article(i.ToString(), biz, bizname, date_tmp, ser, crawl_link_tmp, title_tmp, appmsgtype, "");
                                 ret.Add(a);
                             }

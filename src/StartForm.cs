@@ -12,13 +12,16 @@ namespace wechatSaver
 
 
         /// <summary>
-        /// Opens the settings page while no save folder is stored (null or empty); otherwise opens
-        /// the batch download page.
+        /// Opens the settings page while no save folder is stored (null, empty or the setting's
+        /// placeholder 未设置保存目录); otherwise opens the batch download page. The page is opened
+        /// once the window is shown: an embedded page shown earlier stays blank under Mono.
         /// </summary>
         public StartForm()
         {
             InitializeComponent();
-            if (string.IsNullOrEmpty(TotalConfig.mainDir))
+            Shown += delegate
+            {
+            if (string.IsNullOrEmpty(TotalConfig.mainDir) || TotalConfig.mainDir == "未设置保存目录")
             {
                 // show configform;
                 pictureBox3_Click(null, null);
@@ -26,7 +29,7 @@ namespace wechatSaver
             }
             else
                 pictureBox1_Click(null, null);
-
+            };
         }
         private string reportPCinfo()
         {  

@@ -73,8 +73,8 @@ namespace wechatSaver
             }
         }
         /// <summary>
-        /// Null or empty means no save folder has been chosen yet. StartForm then opens the
-        /// settings page.
+        /// Null, empty or the setting's placeholder 未设置保存目录 means no save folder has been
+        /// chosen yet. StartForm then opens the settings page.
         /// </summary>
         public static string mainDir
         {

@@ -151,7 +151,7 @@ namespace wechatSaver
 
         public static string GetPureTxtFromFile(string filepath)
         {
-            var content = CommonHelper.ReadTxt(filepath);
+            var content = Utility.ReadTxt(filepath);
 
             HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
             doc.LoadHtml(content);

@@ -75,7 +75,7 @@ namespace wechatSaver
                     // without a vid query key.
                     if (!iframeurl.Contains("newappmsgvote"))
                     {
-                        Dictionary<string, string> dic = CommonHelper.GenDicFromUrl(iframeurl);
+                        Dictionary<string, string> dic = JsonHelper.GenDicFromUrl(iframeurl);
                         if (dic.ContainsKey("vid"))
                         {
                             string vid = dic["vid"];

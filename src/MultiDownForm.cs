@@ -1,0 +1,218 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace wechatSaver
+{
+    public partial class MultiDownForm
+    {
+        public MultiDownForm()
+        {
+            InitializeComponent();
+        }
+
+        private void btn_analyse_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btn_exportexcel_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btn_exportcomment_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btn_search_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btn_htmlrename_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void bgWorker_down_DoWork(object sender, DoWorkEventArgs e)
+        {
+        }
+
+        private void bgWorker_down_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        {
+        }
+
+        private void bgWorker_down_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+        }
+
+        private void panel_configmain_Paint(object sender, PaintEventArgs e)
+        {
+        }
+
+        private void button1_Click_3(object sender, EventArgs e)
+        {
+        }
+
+        private void btn_set_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btn_setuppack_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btn_loaddaochu_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void lbl_loaddaochu_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btn_confirmfilter_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void dt_start_ValueChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void dt_end_ValueChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void ckb_bydate_CheckedChanged_1(object sender, EventArgs e)
+        {
+        }
+
+        private void ckb_comment_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void btn_loaddb_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btn_start_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void button_cancel_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btn_readdowned_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btn_artlisthelpvideo_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btn_openwxpage_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btn_getMenu_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btn_setwaitdown_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btn_FetchArtlistFromPage_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void skinTabControl1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void button4_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btn_allart_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btn_getrecent_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void skinDateTimePicker_searchenddata_SelectedValueChange(object sender, DateTime value)
+        {
+        }
+
+        private void btn_transurl_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btn_ArtComment_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void button2_Click_3(object sender, EventArgs e)
+        {
+        }
+
+        private void linklabel_xieyi_LinkClicked_1(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+        }
+
+        private void btn_login_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btn_addmonitorbiz_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void ckb_xiufu_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void panel_xiufu_Paint(object sender, PaintEventArgs e)
+        {
+        }
+
+        private void btn_setpkg_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void bgWorker_search_DoWork(object sender, DoWorkEventArgs e)
+        {
+        }
+
+        private void bgWorker_search_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        {
+        }
+
+        private void bgWorker_search_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+        }
+
+        private void bgWorker_analyse_DoWork(object sender, DoWorkEventArgs e)
+        {
+        }
+
+        private void bgWorker_analyse_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        {
+        }
+
+        private void bgWorker_analyse_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+        }
+
+        private void bgworker_htmlrename_DoWork(object sender, DoWorkEventArgs e)
+        {
+        }
+
+        private void bgworker_htmlrename_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        {
+        }
+
+        private void bgworker_htmlrename_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+        }
+    }
+}
