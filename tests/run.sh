@@ -6,11 +6,11 @@ cd "$(dirname "$0")/.."
 dotnet build tests/wechatSaver.Tests/wechatSaver.Tests.csproj -c Release -nologo -v q || exit 1
 out=tests/wechatSaver.Tests/bin/Release/net48
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
-xvfb-run -a mono "$runner" "$out/wechatSaver.Tests.dll" -noshadow -parallel none -xml /tmp/wechatSaver-tests.xml "$@"
+xvfb-run -a mono "$runner" "$out/wechatSaver.Tests.dll" -noshadow -parallel none -xml "$out/tests.xml" "$@"
 rc=$?
 python3 - <<'PY'
 import xml.etree.ElementTree as ET
-a = ET.parse("/tmp/wechatSaver-tests.xml").getroot().find("assembly")
+a = ET.parse(""$out/tests.xml"").getroot().find("assembly")
 print(f"{int(a.get('passed'))} passed, {int(a.get('failed')) + int(a.get('errors', 0))} failed")
 PY
 exit $rc
