@@ -10,7 +10,7 @@ xvfb-run -a mono "$runner" "$out/wechatSaver.Tests.dll" -noshadow -parallel none
 rc=$?
 python3 - <<'PY'
 import xml.etree.ElementTree as ET
-a = ET.parse(""$out/tests.xml"").getroot().find("assembly")
+a = ET.parse("tests/wechatSaver.Tests/bin/Release/net48/tests.xml").getroot().find("assembly")
 print(f"{int(a.get('passed'))} passed, {int(a.get('failed')) + int(a.get('errors', 0))} failed")
 PY
 exit $rc
