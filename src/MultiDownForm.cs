@@ -6,6 +6,11 @@ namespace wechatSaver
 {
     public partial class MultiDownForm
     {
+        // The task that the 批量下载 page imports, filters and downloads.
+        private TaskConfig taskconfig = new TaskConfig();
+        // The data file that the 生成数据 page wrote last (导入刚生成的数据).
+        private string lastdtzpath = "";
+
         public MultiDownForm()
         {
             InitializeComponent();
