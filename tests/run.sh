@@ -8,6 +8,8 @@ out=tests/wechatSaver.Tests/bin/Release/net48
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 xvfb-run -a mono "$runner" "$out/wechatSaver.Tests.dll" -noshadow -parallel none -xml "$out/tests.xml" "$@"
 rc=$?
+# a stand-in server that a test started and left running
+pkill -f "$PWD/stubs/server/standin.py" || true
 python3 - <<'PY'
 import xml.etree.ElementTree as ET
 a = ET.parse("tests/wechatSaver.Tests/bin/Release/net48/tests.xml").getroot().find("assembly")

@@ -44,6 +44,7 @@ namespace wechatSaver.Tests
                 string first = server.StandardOutput.ReadLine();
                 Base = "http://127.0.0.1:" + first.Split(' ')[1];
                 AppDomain.CurrentDomain.ProcessExit += (s, e) => Stop();
+                AppDomain.CurrentDomain.DomainUnload += (s, e) => Stop();
             }
             CommonHelper.serverBase = Base;
             return Base;
