@@ -412,6 +412,7 @@ namespace wechatSaver
                 System.IO.Directory.CreateDirectory(picdir_inner);
             }
             AddDate(doc);
+            ChangeJs(doc);
             if (downimg)
             {
                 ImgHelper imgHelper = new ImgHelper(taskconfig, null);
