@@ -506,7 +506,7 @@ namespace wechatSaver
             }
 
             //构造完整文章url列表
-            HtmlAgilityPack.HtmlNodeCollection aaa = doc.DocumentNode.SelectNodes("//a");
+            var aaa = doc.DocumentNode.Descendants("a");
             StringBuilder sb_total = new StringBuilder();
             int linum = 0;
             List<Article> fromweb = new List<Article>();
@@ -539,7 +539,7 @@ namespace wechatSaver
         }
         public static List<Article> FineArtListFromMenu(HtmlAgilityPack.HtmlDocument doc)
         {
-            HtmlNodeCollection nodelist = doc.DocumentNode.SelectNodes("//script");
+            var nodelist = doc.DocumentNode.Descendants("script");
             int i = 0;
             foreach (var node in nodelist)
             {

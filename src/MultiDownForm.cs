@@ -110,23 +110,81 @@ namespace wechatSaver
 
         private void btn_artlisthelpvideo_Click(object sender, EventArgs e)
         {
+            System.Diagnostics.Process.Start("https://www.vendor.example/p/help.html");
         }
 
         private void btn_openwxpage_Click(object sender, EventArgs e)
         {
+            System.Diagnostics.Process.Start(txb_artPageUrl.Text.Trim());
         }
 
         private void btn_getMenu_Click(object sender, EventArgs e)
         {
+            HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
+            doc.LoadHtml(artPageHtml);
+            //公众号菜单页，否则按普通网页中的链接提取
+            artlistFromPage = ArtListFun.FineArtListFromMenu(doc) ?? ArtListFun.GetArtFromPage(doc);
+            if (artlistFromPage.Count == 0)
+            {
+                MessageBox.Show("此网页中没有找到文章");
+                return;
+            }
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            foreach (var art in artlistFromPage)
+            {
+                sb.AppendLine(art.title + "  " + art.arturl);
+            }
+            txb_artlistFromPage.Text = sb.ToString();
         }
+
+        // 提取文章得到的列表
+        private System.Collections.Generic.List<Article> artlistFromPage = new System.Collections.Generic.List<Article>();
 
         private void btn_setwaitdown_Click(object sender, EventArgs e)
         {
+            //列表名：保存目录名，未填则用搜索词
+            string listname = txb_artsavedir.Text.Trim().Length > 0 ? txb_artsavedir.Text.Trim() : TotalConfig.lastSogouSearchWord;
+            foreach (var art in artlistFromPage)
+            {
+                art.sogounum = listname;
+            }
+            LinqHelper linqHelper = new LinqHelper();
+            linqHelper.InsertSGArtList(SGArticle.ConvertArtList2SGArtList(artlistFromPage));
+            //读回带id的列表，下载后按id标记
+            taskconfig.ArticleListOriginal = SGArticle.ConvertSGArtList2ArtList(linqHelper.GetSoGouArtListByNum(listname));
+            taskconfig.ArticleList = taskconfig.ArticleListOriginal;
+            taskconfig.issogou = "sogou";
+            taskconfig.nowbizname = listname;
+            taskconfig.filterSGtitle = ckb_filterSGtitle.Checked;
+            ArtHelper.GenArtListForDown(taskconfig);
+            lbl_nowbiz.Text = listname;
+            txb_daoru.Text = "已导入" + taskconfig.ArticleList.Count + "篇文章";
+            skinTabControl1.SelectedTab = skinTabPage1;
         }
 
         private void btn_FetchArtlistFromPage_Click(object sender, EventArgs e)
         {
+            string url = txb_artPageUrl.Text.Trim();
+            if (url.Length == 0)
+            {
+                MessageBox.Show("请输入网址或搜索关键词");
+                return;
+            }
+            if (url.StartsWith("http"))
+            {
+                artPageHtml = CommonHelper.GetWXUrlTxt(url);
+                browser_wxmenu.Url = url;
+            }
+            else
+            {
+                TotalConfig.lastSogouSearchWord = url.Replace(" ", "_");
+                artPageHtml = SoGouHelper.SearchWord(TotalConfig.GetlastSogouSearchWord_forsearch());
+            }
+            btn_getMenu.Visible = true;
         }
+
+        // 打开的网页内容，供提取文章
+        private string artPageHtml = "";
 
         private void skinTabControl1_SelectedIndexChanged(object sender, EventArgs e)
         {

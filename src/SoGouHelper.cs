@@ -76,8 +76,7 @@ namespace wechatSaver
             //遍历文章列表中的每一个url，逐个下载
             foreach (var arturl in arturllist)
             {
-                // The loop variable is never passed to this call. Each pass depends on whatever
-                // state artHelper and taskconfig already hold.
+                artHelper.ArtInstance = arturl;
                 var r= artHelper.MainSave2();
 
                 nowArt = nowArt + 1;
