@@ -159,6 +159,7 @@ namespace wechatSaver
             ArtHelper.GenArtListForDown(taskconfig);
             lbl_nowbiz.Text = listname;
             txb_daoru.Text = "已导入" + taskconfig.ArticleList.Count + "篇文章";
+            btn_start.Visible = true;
             skinTabControl1.SelectedTab = skinTabPage1;
         }
 
