@@ -228,6 +228,7 @@ namespace wechatSaver
                     int wordCount = GetMainContentWordCount(pureTxt);
                     art.countofimages = imgCount;
                     art.countofwords = wordCount;
+                    art.taglist = Rec2String(wordList.OrderByDescending(t => t.val).ToList());
                     lh.UpdateArtAnalyseParams(art);
                     // Reports 1 as the percentage here, so progress drops back after each
                     // processed file until the next loop step.
@@ -253,9 +254,8 @@ namespace wechatSaver
                     .ToDictionary(o => o.Key, p => p.Value);
             bg.ReportProgress(1, "");
 
-            // Relative path, so the file lands in the current working directory; any older file is
-            // deleted first so the export starts fresh.
-            string excelPath = bizname + "_excel2.xlsx";
+            // Beside the program; any older file is deleted first so the export starts fresh.
+            string excelPath = Path.Combine(CommonHelper.GetExePath(), bizname + "_excel2.xlsx");
             FileInfo file = new FileInfo(excelPath);
             if (!file.Exists)
             {
@@ -313,7 +313,7 @@ namespace wechatSaver
         /// </summary>
         public static List<RecWithValue> TagListStr2Dict(string taglist)
         {
-            taglist = taglist.Replace("\r\n", "");
+            taglist = taglist.Replace("\r\n", "").Replace("\n", "");
             string[] sep = { ")(" };
             string[] sep2 = { "," };
             List<RecWithValue> RecList = new List<RecWithValue>();

@@ -119,16 +119,16 @@ namespace wechatSaver
                     headerSheet.Cells[artrow, 17].Value = "已删除";
                 }
 
-                if(limitcount && artrow > 12)
-                {
-                    headerSheet.Cells[15, 1].Value = "免费用户仅可导出10篇文章的数据";
-                    break;
-                }
-
                 if (artHeader.countofwords > 1)
                 {
                     headerSheet.Cells[artrow, 18].Value = art.countofwords;
                     headerSheet.Cells[artrow, 19].Value = art.countofimages;
+                }
+
+                if(limitcount && artrow > 10)
+                {
+                    headerSheet.Cells[15, 1].Value = "免费用户仅可导出10篇文章的数据";
+                    break;
                 }
 
                 artrow++;
