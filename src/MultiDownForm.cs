@@ -1,6 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+using DSkin.Controls;
 
 namespace wechatSaver
 {
@@ -18,22 +24,95 @@ namespace wechatSaver
 
         private void btn_analyse_Click(object sender, EventArgs e)
         {
+            if (TotalConfig.nowbizname.Length == 0)
+            {
+                MessageBox.Show("请先导入或生成一个公众号的数据");
+                return;
+            }
+            string htmldir = Path.Combine(TotalConfig.mainDir, TotalConfig.nowbizname, "html");
+            if (!Directory.Exists(htmldir) || Directory.GetFiles(htmldir, "*.html").Length == 0)
+            {
+                MessageBox.Show("[" + TotalConfig.nowbizname + "]还没有下载的文章，请先批量下载");
+                return;
+            }
+            if (bgWorker_analyse.IsBusy)
+                return;
+            btn_analyse.Enabled = false;
+            bgWorker_analyse.RunWorkerAsync(TotalConfig.nowbizname);
         }
 
         private void btn_exportexcel_Click(object sender, EventArgs e)
         {
+            if (AnalyseHelper.analyseArtList == null)
+            {
+                MessageBox.Show("请先开始分析");
+                return;
+            }
+            saveFileDialog1.FileName = TotalConfig.nowbizname + ".xlsx";
+            if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+            {
+                FileInfo file = new FileInfo(saveFileDialog1.FileName);
+                if (file.Exists)
+                {
+                    file.Delete();
+                }
+                ExcelHelper excelHelper = new ExcelHelper();
+                excelHelper.GenExcelByArtList(AnalyseHelper.analyseArtList, file, false, !TotalConfig.isvip);
+                MessageBox.Show("导出完成");
+            }
         }
 
         private void btn_exportcomment_Click(object sender, EventArgs e)
         {
+            if (AnalyseHelper.analyseArtList == null)
+            {
+                MessageBox.Show("请先开始分析");
+                return;
+            }
+            saveFileDialog1.FileName = TotalConfig.nowbizname + "_留言.xlsx";
+            if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+            {
+                FileInfo file = new FileInfo(saveFileDialog1.FileName);
+                if (file.Exists)
+                {
+                    file.Delete();
+                }
+                ExcelHelper excelHelper = new ExcelHelper();
+                excelHelper.GenCommentExcel(AnalyseHelper.analyseArtList, file);
+                MessageBox.Show("导出完成");
+            }
         }
 
         private void btn_search_Click(object sender, EventArgs e)
         {
+            string word = txb_searchword.Text.Trim();
+            if (word.Length == 0)
+            {
+                MessageBox.Show("请输入关键字");
+                return;
+            }
+            if (TotalConfig.nowbizname.Length == 0)
+            {
+                MessageBox.Show("请先导入或生成一个公众号的数据");
+                return;
+            }
+            if (bgWorker_search.IsBusy)
+                return;
+            btn_search.Enabled = false;
+            bgWorker_search.RunWorkerAsync(word);
         }
 
         private void btn_htmlrename_Click(object sender, EventArgs e)
         {
+            if (TotalConfig.nowbizname.Length == 0)
+            {
+                MessageBox.Show("请先导入或生成一个公众号的数据");
+                return;
+            }
+            if (bgworker_htmlrename.IsBusy)
+                return;
+            btn_htmlrename.Enabled = false;
+            bgworker_htmlrename.RunWorkerAsync(TotalConfig.nowbizname);
         }
 
         private void bgWorker_down_DoWork(object sender, DoWorkEventArgs e)
@@ -186,38 +265,161 @@ namespace wechatSaver
 
         private void bgWorker_search_DoWork(object sender, DoWorkEventArgs e)
         {
+            string word = (string)e.Argument;
+            List<Article> artList = new LinqHelper().GetArtListByBizName(TotalConfig.nowbizname);
+            string htmldir = Path.Combine(TotalConfig.mainDir, TotalConfig.nowbizname, "html");
+            List<ArtForAnalyse> resultList = new List<ArtForAnalyse>();
+            int processCount = 0;
+            foreach (var art in artList)
+            {
+                processCount++;
+                string htmlPath = Path.Combine(htmldir, art.pubdate + "_" + art.artidx + ".html");
+                if (File.Exists(htmlPath))
+                {
+                    string pureTxt = Utility.GetPureTxtFromFile(htmlPath);
+                    int count = pureTxt.Split(new string[] { word }, StringSplitOptions.None).Length - 1;
+                    if (count > 0)
+                    {
+                        resultList.Add(new ArtForAnalyse(art, word, count));
+                    }
+                }
+                bgWorker_search.ReportProgress(processCount * 100 / artList.Count, processCount + "/" + artList.Count);
+            }
+            e.Result = resultList;
         }
 
         private void bgWorker_search_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
+            lbl_serachinfo.Text = "正在搜索 " + e.UserState;
         }
 
         private void bgWorker_search_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            btn_search.Enabled = true;
+            List<ArtForAnalyse> resultList = (List<ArtForAnalyse>)e.Result;
+            UIHelper_any.Updategrv_anyArt(grv_searchresult, resultList);
+            lbl_serachinfo.Text = "共找到" + resultList.Count + "篇文章";
         }
 
         private void bgWorker_analyse_DoWork(object sender, DoWorkEventArgs e)
         {
+            string bizname = (string)e.Argument;
+            AnalyseHelper.analyseArtList = new LinqHelper().GetArtListByBizName(bizname);
+            AnalyseHelper analyseHelper = new AnalyseHelper();
+            analyseHelper.CalMainArgs_byBizName(bizname, bgWorker_analyse);
         }
 
         private void bgWorker_analyse_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
+            btn_analyse.Text = "分析中 " + e.UserState;
         }
 
         private void bgWorker_analyse_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            btn_analyse.Enabled = true;
+            btn_analyse.Text = "开始分析";
+            string bizname = TotalConfig.nowbizname;
+            AnalyseHelper analyseHelper = new AnalyseHelper();
+            string zonghe = analyseHelper.GetZongHeInfo();
+            analyseHelper.BindData2Table_zonghe(dgrv_zonghe);
+            analyseHelper.BindData2Table_byIdx(dgrv_avg);
+
+            List<string> tfidfWords = AnalyseHelper.OrderedTFIDFdict.Keys.Take(100).ToList();
+            List<string> topWords = AnalyseHelper.CalTotalTopWord_byBizName(bizname).Keys.Take(100).ToList();
+            List<string> titleWords = AnalyseHelper.CalTitleWords_byBizName(bizname, 100).Keys.Take(100).ToList();
+            ddgr_word.Columns.Clear();
+            ddgr_word.Rows.Clear();
+            ddgr_word.Columns.Add(new DSkinGridListColumn() { Name = "TF-IDF", Width = 100 });
+            ddgr_word.Columns.Add(new DSkinGridListColumn() { Name = "高频词", Width = 100 });
+            ddgr_word.Columns.Add(new DSkinGridListColumn() { Name = "标题词", Width = 100 });
+            int rowCount = Math.Max(tfidfWords.Count, Math.Max(topWords.Count, titleWords.Count));
+            for (int i = 0; i < rowCount; i++)
+            {
+                GlEx.AddRow(ddgr_word.Rows, new object[] { tfidfWords.ElementAtOrDefault(i), topWords.ElementAtOrDefault(i), titleWords.ElementAtOrDefault(i) });
+            }
+            ddgr_word.ItemClick -= ddgr_word_ItemClick;
+            ddgr_word.ItemClick += ddgr_word_ItemClick;
+
+            LinqHelper lh = new LinqHelper();
+            DataTable dt = new DataTable();
+            dt.Columns.Add("文章标题", typeof(string));
+            dt.Columns.Add("留言作者", typeof(string));
+            dt.Columns.Add("留言内容", typeof(string));
+            dt.Columns.Add("留言赞数", typeof(int));
+            dt.Columns.Add("留言时间", typeof(string));
+            foreach (var art in AnalyseHelper.analyseArtList)
+            {
+                string commentstr = lh.GetCommentByArt(art);
+                if (commentstr != null)
+                {
+                    foreach (var item in ReadCommentHelper.GenCommentList(commentstr))
+                    {
+                        dt.Rows.Add(art.title, item.nickname, item.content, item.likenum, TimeHelper.ConvertStringToDateTime_human(item.createtime));
+                    }
+                }
+            }
+            dgv_comment.DataSource = dt;
+
+            try
+            {
+                int[] hours = AnalyseHelper.CalPubHour(bizname);
+                chart_pubhour.Series.Clear();
+                chart_pubhour.ChartAreas.Clear();
+                chart_pubhour.ChartAreas.Add(new ChartArea("pubhour"));
+                Series series = new Series("发文数") { ChartType = SeriesChartType.Column };
+                for (int i = 0; i < hours.Length; i++)
+                {
+                    series.Points.AddXY(i, hours[i]);
+                }
+                chart_pubhour.Series.Add(series);
+            }
+            catch (Exception ex)
+            {
+                CommonHelper.SaveLog("chart pubhour wrong " + ex.ToString());
+            }
+            MessageBox.Show(zonghe, "分析完成");
+        }
+
+        private void ddgr_word_ItemClick(object sender, DSkinGridListMouseEventArgs e)
+        {
+            string word = e.Item.Cells[e.CellIndex].Value as string;
+            if (word != null && AnalyseHelper.InverseDict.ContainsKey(word))
+            {
+                UIHelper_any.Updategrv_anyArt(grv_anyArt, AnalyseHelper.InverseDict[word]);
+            }
         }
 
         private void bgworker_htmlrename_DoWork(object sender, DoWorkEventArgs e)
         {
+            string bizname = (string)e.Argument;
+            List<Article> artList = new LinqHelper().GetArtListByBizName(bizname);
+            string htmldir = Path.Combine(TotalConfig.mainDir, bizname, "html");
+            int processCount = 0;
+            int renameCount = 0;
+            foreach (var art in artList)
+            {
+                processCount++;
+                string pubdate_idx = art.pubdate + "_" + art.artidx;
+                string htmlPath = Path.Combine(htmldir, pubdate_idx + ".html");
+                if (File.Exists(htmlPath))
+                {
+                    File.Move(htmlPath, Path.Combine(htmldir, pubdate_idx + "_" + Utility.FilterTitle(art.title) + ".html"));
+                    renameCount++;
+                }
+                bgworker_htmlrename.ReportProgress(processCount * 100 / artList.Count, processCount + "/" + artList.Count);
+            }
+            e.Result = renameCount;
         }
 
         private void bgworker_htmlrename_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
+            lbl_serachinfo.Text = "正在重命名 " + e.UserState;
         }
 
         private void bgworker_htmlrename_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            btn_htmlrename.Enabled = true;
+            lbl_serachinfo.Text = "重命名完成，共" + e.Result + "个文件";
         }
     }
 }
