@@ -52,15 +52,20 @@ namespace wechatSaver
             saveFileDialog1.FileName = TotalConfig.nowbizname + ".xlsx";
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                FileInfo file = new FileInfo(saveFileDialog1.FileName);
-                if (file.Exists)
-                {
-                    file.Delete();
-                }
-                ExcelHelper excelHelper = new ExcelHelper();
-                excelHelper.GenExcelByArtList(AnalyseHelper.analyseArtList, file, false, !TotalConfig.isvip);
-                MessageBox.Show("导出完成");
+                ExportArtExcel(saveFileDialog1.FileName);
             }
+        }
+
+        private void ExportArtExcel(string path)
+        {
+            FileInfo file = new FileInfo(path);
+            if (file.Exists)
+            {
+                file.Delete();
+            }
+            ExcelHelper excelHelper = new ExcelHelper();
+            excelHelper.GenExcelByArtList(AnalyseHelper.analyseArtList, file, false, !TotalConfig.isvip);
+            MessageBox.Show("导出完成");
         }
 
         private void btn_exportcomment_Click(object sender, EventArgs e)
@@ -73,15 +78,20 @@ namespace wechatSaver
             saveFileDialog1.FileName = TotalConfig.nowbizname + "_留言.xlsx";
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                FileInfo file = new FileInfo(saveFileDialog1.FileName);
-                if (file.Exists)
-                {
-                    file.Delete();
-                }
-                ExcelHelper excelHelper = new ExcelHelper();
-                excelHelper.GenCommentExcel(AnalyseHelper.analyseArtList, file);
-                MessageBox.Show("导出完成");
+                ExportCommentExcel(saveFileDialog1.FileName);
             }
+        }
+
+        private void ExportCommentExcel(string path)
+        {
+            FileInfo file = new FileInfo(path);
+            if (file.Exists)
+            {
+                file.Delete();
+            }
+            ExcelHelper excelHelper = new ExcelHelper();
+            excelHelper.GenCommentExcel(AnalyseHelper.analyseArtList, file);
+            MessageBox.Show("导出完成");
         }
 
         private void btn_search_Click(object sender, EventArgs e)

@@ -56,33 +56,6 @@ namespace wechatSaver.Tests
             });
         }
 
-        /// <summary>Clicks an export button and answers its save dialog with path.</summary>
-        private static string Export(MultiDownForm form, string handler, string path)
-        {
-            const BindingFlags any = BindingFlags.NonPublic | BindingFlags.Instance;
-            var dialog = Ui.Get<SaveFileDialog>(form, "saveFileDialog1");
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                var dialogForm = (Form)typeof(FileDialog).GetField("form", any).GetValue(dialog);
-                if (dialogForm != null && dialogForm.Visible)
-                {
-                    timer.Stop();
-                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", any).GetValue(dialog)).Text = path;
-                    ((Button)typeof(FileDialog).GetField("openSaveButton", any).GetValue(dialog)).PerformClick();
-                }
-            };
-            timer.Start();
-            try
-            {
-                return Ui.Messages(() => Ui.Call(form, handler));
-            }
-            finally
-            {
-                timer.Stop();
-            }
-        }
-
         [Fact]
         public void AnalyseFillsDatabaseSummaryTablesWordsAndComments()
         {
@@ -141,7 +114,7 @@ namespace wechatSaver.Tests
             {
                 Analyse(form);
                 string path = Path.Combine(TotalConfig.mainDir, "export.xlsx");
-                Assert.Equal("导出完成", Export(form, "btn_exportexcel_Click", path));
+                Assert.Equal("导出完成", Ui.Messages(() => Ui.Call(form, "ExportArtExcel", path)));
                 using (var pkg = new ExcelPackage(new FileInfo(path)))
                 {
                     var sheet = pkg.Workbook.Worksheets["统计表"];
@@ -161,7 +134,7 @@ namespace wechatSaver.Tests
             {
                 Analyse(form);
                 string path = Path.Combine(TotalConfig.mainDir, "comments.xlsx");
-                Assert.Equal("导出完成", Export(form, "btn_exportcomment_Click", path));
+                Assert.Equal("导出完成", Ui.Messages(() => Ui.Call(form, "ExportCommentExcel", path)));
                 using (var pkg = new ExcelPackage(new FileInfo(path)))
                 {
                     var sheet = pkg.Workbook.Worksheets["统计表"];
