@@ -875,13 +875,13 @@ namespace wechatSaver
             if (taskconfig.filterTopic.Length > 0)
             {
 
-                TempfinalList = TempfinalList.FindAll(x => x.title.Contains(taskconfig.filterTopic));
+                TempfinalList = TempfinalList.FindAll(x => (x.title ?? "").Contains(taskconfig.filterTopic));
             }
 
             if (taskconfig.filterTopicBlack.Length > 0)
             {
 
-                TempfinalList = TempfinalList.FindAll(x => !x.title.Contains(taskconfig.filterTopicBlack));
+                TempfinalList = TempfinalList.FindAll(x => !(x.title ?? "").Contains(taskconfig.filterTopicBlack));
             }
             #endregion
 

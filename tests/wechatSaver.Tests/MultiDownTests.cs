@@ -1,0 +1,109 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using wechatSaver;
+
+namespace wechatSaver.Tests
+{
+    /// <summary>The 批量下载 page: import of a .dtz, filters, the download worker, pause and resume.</summary>
+    public class MultiDownTests
+    {
+        const string Biz = "MzA5OTAwMDAwMQ==";
+
+        /// <summary>
+        /// A fresh save folder, the newest history page of 纸船晨报 parsed by the program and written
+        /// as a .dtz (only the articles whose titles are given, when any), and the page with that
+        /// file imported as 导入刚生成的数据 does; wait 0 seconds.
+        /// </summary>
+        static MultiDownForm Imported(params string[] titles)
+        {
+            Standin.Start();
+            string dir = Standin.NewSaveDir();
+            string json = CommonHelper.GetWXUrlTxt("https://mp.weixin.qq.com/mp/profile_ext?action=getmsg&__biz=" + Biz
+                + "&offset=0&count=10&uin=MTAwMjAwMzAw&key=b7c1e2f0a9d84c6e8f1a2b3c4d5e6f708192a3b4c5d6e7f8091a2b3c4d5e6f70&pass_ticket=StandinPassTicketGood0001");
+            List<Article> list = ArtHelper.GetArtListFromJsonTxt(json, Biz, "纸船晨报");
+            if (titles.Length > 0)
+                list = titles.Select(t => list.First(a => a.title == t)).ToList();
+            string dtz = Path.Combine(dir, "paperboat.dtz");
+            ArtListDB.save2dtz(dtz, new ArtListDB(list, Biz, "纸船晨报", list.Count, false, new List<int>()));
+            var form = new MultiDownForm();
+            typeof(MultiDownForm).GetField("lastdtzpath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, dtz);
+            Ui.Get<TextBox>(form, "txb_waitseconds").Text = "0";
+            Ui.Call(form, "btn_loaddaochu_Click");
+            return form;
+        }
+
+        static TaskConfig Task(MultiDownForm form)
+        {
+            return Ui.Get<TaskConfig>(form, "taskconfig");
+        }
+
+        static void Check(MultiDownForm form, string name, bool value)
+        {
+            Ui.Get<CheckBox>(form, name).Checked = value;
+        }
+
+        /// <summary>Clicks 开始 and pumps until the worker is done; returns the run's messages.</summary>
+        static string Run(MultiDownForm form)
+        {
+            Ui.Call(form, "btn_start_Click");
+            Assert.True(Ui.Pump(() => !Ui.Get<System.ComponentModel.BackgroundWorker>(form, "bgWorker_down").IsBusy, 120));
+            return Ui.Get<TextBox>(form, "txb_downinfo").Text;
+        }
+
+        static string HtmlDir { get { return Path.Combine(TotalConfig.mainDir, "纸船晨报", "html"); } }
+
+        [Fact]
+        public void ImportFilterAndDownloadWithImagesPdfCountsAndComments()
+        {
+            var form = Imported();
+            Assert.Contains("纸船晨报", Ui.Get<Label>(form, "lbl_nowbiz").Text);
+            Assert.Contains("共13篇", Ui.Get<TextBox>(form, "txb_daoru").Text);
+            Check(form, "ckb_bydate", true);
+            Ui.Get<DateTimePicker>(form, "dt_start").Value = new DateTime(2024, 1, 13);
+            Ui.Get<DateTimePicker>(form, "dt_end").Value = new DateTime(2024, 1, 13);
+            Ui.Call(form, "btn_confirmfilter_Click");
+            Assert.Equal("筛选后共1篇待下载", Ui.Get<Label>(form, "lbl_daoru").Text);
+
+            ReadCommentHelper.RequestDictFromRemote(File.ReadAllText(Path.Combine(Standin.DataDir, "capture_good.txt")));
+            Check(form, "ckb_comment", true);
+            Assert.Equal("", Run(form));
+
+            string html = File.ReadAllText(Path.Combine(HtmlDir, "20240113_203000_1.html"));
+            Assert.Contains("src=\"images/20240113_203000_1_2.png\"", html);
+            Assert.True(File.Exists(Path.Combine(HtmlDir, "images", "20240113_203000_1_2.png")));
+            Assert.Matches("阅读 \\d+", html);
+            Assert.Contains("div_onecomment", html);
+            Assert.True(File.Exists(Path.Combine(TotalConfig.mainDir, "纸船晨报", "pdf", "20240113_203000_1_纸船的一周回顾.pdf")));
+            var stored = new LinqHelper().GetArtListByBiz(Biz).Single(a => a.title == "纸船的一周回顾");
+            Assert.True(stored.readcount > 0);
+            Assert.Contains("下载完成", Ui.Get<Label>(form, "label_report").Text);
+        }
+    
+        [Fact]
+        public void FilterKeepsDatesInclusiveTitlesAndTickedPositions()
+        {
+            var form = Imported();
+            var daoru = Ui.Get<Label>(form, "lbl_daoru");
+            Check(form, "ckb_bydate", true);
+            Ui.Get<DateTimePicker>(form, "dt_start").Value = new DateTime(2024, 1, 8);
+            Ui.Get<DateTimePicker>(form, "dt_end").Value = new DateTime(2024, 1, 11);
+            Ui.Call(form, "btn_confirmfilter_Click");
+            Assert.Equal("筛选后共7篇待下载", daoru.Text);
+            Ui.Get<TextBox>(form, "txb_filtertitle").Text = "纸船";
+            Ui.Get<TextBox>(form, "txb_titleblack").Text = "热门";
+            Ui.Call(form, "btn_confirmfilter_Click");
+            Assert.Equal(new[] { "图集：冬日纸船", "搬家通知：纸船去了新地方" }, Task(form).ArticleList.Select(a => a.title));
+            Ui.Get<TextBox>(form, "txb_titleblack").Text = "";
+            for (int i = 2; i <= 8; i++)
+                Check(form, "ckb_idx_" + i, false);
+            Check(form, "ckb_bydate", false);
+            Ui.Call(form, "btn_confirmfilter_Click");
+            Assert.Equal(new[] { "新年计划：一百只纸船", "纸船的一周回顾", "图集：冬日纸船", "搬家通知：纸船去了新地方" }, Task(form).ArticleList.Select(a => a.title));
+        }
+    }
+}
