@@ -133,7 +133,8 @@ namespace wechatSaver
             }
             string commenttxt = new LinqHelper().GetCommentByArt(art);
             System.Collections.Generic.List<NormalComment> commentlist = null;
-            if (commenttxt != null)
+            // 手机源无留言的文章存的是"empty"
+            if (commenttxt != null && commenttxt != "empty")
             {
                 commentlist = ReadCommentHelper.GenCommentList(commenttxt);
             }
@@ -236,7 +237,7 @@ namespace wechatSaver
             TotalConfig.nowbiz = artlistdb.biz;
             TotalConfig.nowbizname = artlistdb.bizname;
             lbl_nowbiz.Text = "当前公众号：" + artlistdb.bizname;
-            txb_daoru.Text = "已导入[" + artlistdb.bizname + "]\r\n共" + artlistdb.artlist.Count + "篇文章";
+            txb_daoru.Text = "已导入[" + artlistdb.bizname + "]共" + artlistdb.artlist.Count + "篇";
             btn_start.Visible = true;
         }
 
@@ -253,7 +254,7 @@ namespace wechatSaver
                 return;
             }
             SetFilter();
-            lbl_daoru.Text = "筛选后共" + ArtHelper.GenArtListForDown(taskconfig).Count + "篇待下载";
+            txb_daoru.Text = "已导入[" + taskconfig.nowbizname + "]共" + taskconfig.ArticleListOriginal.Count + "篇\r\n筛选后共" + ArtHelper.GenArtListForDown(taskconfig).Count + "篇待下载";
         }
 
         /// <summary>
@@ -360,7 +361,16 @@ namespace wechatSaver
 
         private void btn_readdowned_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start(System.IO.Path.Combine(TotalConfig.mainDir, taskconfig.nowbizname));
+            string bizdir = System.IO.Path.Combine(TotalConfig.mainDir, taskconfig.nowbizname);
+            try
+            {
+                System.Diagnostics.Process.Start(bizdir);
+            }
+            catch (Exception ex)
+            {
+                // 没有可打开文件夹的程序时告诉用户位置
+                MessageBox.Show("已下载的文章在：" + bizdir);
+            }
         }
 
         private void btn_artlisthelpvideo_Click(object sender, EventArgs e)

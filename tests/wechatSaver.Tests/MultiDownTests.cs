@@ -62,12 +62,12 @@ namespace wechatSaver.Tests
         {
             var form = Imported();
             Assert.Contains("纸船晨报", Ui.Get<Label>(form, "lbl_nowbiz").Text);
-            Assert.Contains("共13篇", Ui.Get<TextBox>(form, "txb_daoru").Text);
+            Assert.Equal("已导入[纸船晨报]共13篇", Ui.Get<TextBox>(form, "txb_daoru").Text);
             Check(form, "ckb_bydate", true);
             Ui.Get<DateTimePicker>(form, "dt_start").Value = new DateTime(2024, 1, 13);
             Ui.Get<DateTimePicker>(form, "dt_end").Value = new DateTime(2024, 1, 13);
             Ui.Call(form, "btn_confirmfilter_Click");
-            Assert.Equal("筛选后共1篇待下载", Ui.Get<Label>(form, "lbl_daoru").Text);
+            Assert.EndsWith("筛选后共1篇待下载", Ui.Get<TextBox>(form, "txb_daoru").Text);
 
             ReadCommentHelper.RequestDictFromRemote(File.ReadAllText(Path.Combine(Standin.DataDir, "capture_good.txt")));
             Check(form, "ckb_comment", true);
@@ -88,12 +88,12 @@ namespace wechatSaver.Tests
         public void FilterKeepsDatesInclusiveTitlesAndTickedPositions()
         {
             var form = Imported();
-            var daoru = Ui.Get<Label>(form, "lbl_daoru");
+            var daoru = Ui.Get<TextBox>(form, "txb_daoru");
             Check(form, "ckb_bydate", true);
             Ui.Get<DateTimePicker>(form, "dt_start").Value = new DateTime(2024, 1, 8);
             Ui.Get<DateTimePicker>(form, "dt_end").Value = new DateTime(2024, 1, 11);
             Ui.Call(form, "btn_confirmfilter_Click");
-            Assert.Equal("筛选后共7篇待下载", daoru.Text);
+            Assert.EndsWith("筛选后共7篇待下载", daoru.Text);
             Ui.Get<TextBox>(form, "txb_filtertitle").Text = "纸船";
             Ui.Get<TextBox>(form, "txb_titleblack").Text = "热门";
             Ui.Call(form, "btn_confirmfilter_Click");
@@ -104,6 +104,79 @@ namespace wechatSaver.Tests
             Check(form, "ckb_bydate", false);
             Ui.Call(form, "btn_confirmfilter_Click");
             Assert.Equal(new[] { "新年计划：一百只纸船", "纸船的一周回顾", "图集：冬日纸船", "搬家通知：纸船去了新地方" }, Task(form).ArticleList.Select(a => a.title));
+        }
+    
+        [Fact]
+        public void DeletedMovedAndRateLimitedArticles()
+        {
+            var form = Imported("一篇被删除的旧文", "搬家通知：纸船去了新地方", "热门文章：纸船折法大全");
+            Check(form, "ckb_transferpdf", false);
+            string info = Run(form);
+            Assert.Contains("文章已被删除：一篇被删除的旧文", info);
+            Assert.Contains("访问过于频繁，未下载：热门文章：纸船折法大全", info);
+            Assert.Contains("纸船的新家", File.ReadAllText(Path.Combine(HtmlDir, "20240109_190000_1.html")));
+            Assert.Equal(new[] { "20240109_190000_1" }, Task(form).FinishedArticleIDList);
+        }
+
+        [Fact]
+        public void ExpiredKeyStopsTheRunWithTheBreakReason()
+        {
+            var form = Imported("纸船的一周回顾", "冬至的汤圆");
+            ReadCommentHelper.RequestDictFromRemote(File.ReadAllText(Path.Combine(Standin.DataDir, "capture_expired.txt")));
+            Check(form, "ckb_comment", true);
+            Check(form, "ckb_transferpdf", false);
+            Assert.Contains("生成数据", Run(form));
+            Assert.Empty(Task(form).FinishedArticleIDList);
+            Assert.False(File.Exists(Path.Combine(HtmlDir, "20240111_165000_1.html")));
+            Assert.DoesNotContain("下载完成", Ui.Get<Label>(form, "label_report").Text);
+        }
+
+        [Fact]
+        public void PauseStopsAfterTheCurrentArticleAndStartContinuesWithoutRedoingIt()
+        {
+            var form = Imported("新年计划：一百只纸船", "纸船的一周回顾", "冬至的汤圆");
+            Check(form, "ckb_transferpdf", false);
+            Ui.Get<TextBox>(form, "txb_waitseconds").Text = "1";
+            var worker = Ui.Get<System.ComponentModel.BackgroundWorker>(form, "bgWorker_down");
+            Ui.Call(form, "btn_start_Click");
+            Assert.True(Ui.Pump(() => Task(form).FinishedArticleIDList.Count == 1));
+            Ui.Call(form, "button_cancel_Click");
+            Assert.True(Ui.Pump(() => !worker.IsBusy));
+            Assert.Single(Task(form).FinishedArticleIDList);
+            string first = Path.Combine(HtmlDir, "20240115_084500_1.html");
+            File.Delete(first);
+            Ui.Get<TextBox>(form, "txb_waitseconds").Text = "0";
+            Run(form);
+            Assert.False(File.Exists(first));
+            Assert.True(File.Exists(Path.Combine(HtmlDir, "20240113_203000_1.html")));
+            Assert.True(File.Exists(Path.Combine(HtmlDir, "20240111_165000_1.html")));
+            Assert.Equal(3, Task(form).FinishedArticleIDList.Count);
+        }
+
+        [Fact]
+        public void ImportAndStartRefuseWhatTheyCannotUse()
+        {
+            Standin.NewSaveDir();
+            var form = new MultiDownForm();
+            Assert.Equal("请先导入数据文件", Ui.Messages(() => Ui.Call(form, "btn_start_Click")));
+            string notdtz = Path.Combine(TotalConfig.mainDir, "notes.dtz");
+            File.WriteAllText(notdtz, "not a data file");
+            typeof(MultiDownForm).GetField("lastdtzpath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, notdtz);
+            Assert.Contains("导入失败", Ui.Messages(() => Ui.Call(form, "btn_loaddaochu_Click")));
+            Assert.Null(Task(form).ArticleListOriginal);
+
+            form = Imported("纸船的一周回顾");
+            string dir = TotalConfig.mainDir;
+            TotalConfig.mainDir = "";
+            try
+            {
+                Assert.Contains("保存目录", Ui.Messages(() => Ui.Call(form, "btn_start_Click")));
+                Assert.False(Ui.Get<Panel>(form, "panel_downinfo").Visible);
+            }
+            finally
+            {
+                TotalConfig.mainDir = dir;
+            }
         }
     }
 }
