@@ -661,6 +661,7 @@ namespace wechatSaver
 			this.linklabel_xieyi.Size = new System.Drawing.Size(53, 12);
 			this.linklabel_xieyi.TabIndex = 7;
 			this.linklabel_xieyi.TabStop = true;
+			this.linklabel_xieyi.Text = "《用户协议》";
 			this.linklabel_xieyi.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linklabel_xieyi_LinkClicked_1);
 			// 
 			// lbl_login
@@ -716,6 +717,7 @@ namespace wechatSaver
 			this.btn_addmonitorbiz.ShowButtonBorder = true;
 			this.btn_addmonitorbiz.Size = new System.Drawing.Size(77, 31);
 			this.btn_addmonitorbiz.TabIndex = 16;
+			this.btn_addmonitorbiz.Text = "公众号跟踪";
 			this.btn_addmonitorbiz.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			this.btn_addmonitorbiz.TextPadding = 0;
 			this.btn_addmonitorbiz.Visible = false;
