@@ -664,6 +664,8 @@ class Handler(BaseHTTPRequestHandler):
                 return self.send_file(os.path.join(DATA.folder, "media", "sbVideo.mp4"), "video/mp4")
             if host == "weixin.sogou.com" and rest == "/weixin":
                 return self.send(200, sogou_page(query.get("query", "").strip()))
+            if host == MAKER_HOST and rest.startswith("/r/download/"):     # 下载补丁: the update installer, a dummy
+                return self.send(200, b"stand-in system update installer\n", "application/octet-stream")
             if host == MAKER_HOST and rest.startswith("/r/"):
                 if self.command != "POST":
                     return self.send(405, {"status": "fail", "extinfo": "POST only"})
