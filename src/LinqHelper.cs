@@ -182,9 +182,8 @@ namespace wechatSaver
                 var tmpart = db.GetTable<Article>().Where(a => a.finger == art.finger).Select(a => a.id);
                 if (tmpart != null)
                 {
-                   // Only delflag is written, and it comes from art.delflag. The delflag parameter
-                   // is not read.
-                   db.GetTable<Article>().Where(p => p.finger == art.finger).Set(p => p.delflag, art.delflag).Update();
+                   // Only delflag is written, from the delflag parameter.
+                   db.GetTable<Article>().Where(p => p.finger == art.finger).Set(p => p.delflag, delflag).Update();
                 }
             }
 

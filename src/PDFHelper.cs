@@ -17,7 +17,8 @@ namespace wechatSaver
         /// local images (images/...) are read through --enable-local-file-access. Returns "ok" when
         /// pdfFile exists afterwards, else "fail". wkhtmltopdf may exit non-zero when a remote
         /// stylesheet cannot be loaded and still write the PDF, so the file decides, not the exit
-        /// code.
+        /// code. With CommonHelper.serverBase set, the page's remote stylesheets and images are
+        /// asked of that server as a proxy, so nothing leaves for the real hosts.
         /// </summary>
         public string MainTransfer(string htmlFile, string pdfFile, bool withImages, bool withBackground, bool landscape)
         {
@@ -30,6 +31,11 @@ namespace wechatSaver
             ProcessStartInfo psi = new ProcessStartInfo(wkhtmltopdfPath, args);
             psi.UseShellExecute = false;
             psi.CreateNoWindow = true;
+            if (CommonHelper.serverBase.Length > 0)
+            {
+                psi.EnvironmentVariables["http_proxy"] = CommonHelper.serverBase;
+                psi.EnvironmentVariables["https_proxy"] = CommonHelper.serverBase;
+            }
             using (Process p = Process.Start(psi))
             {
                 p.WaitForExit();

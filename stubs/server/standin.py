@@ -643,9 +643,14 @@ class Handler(BaseHTTPRequestHandler):
         raw = self.rfile.read(n).decode("utf-8", "replace") if n else ""
         self.route(parse_query(raw) if "json" not in (self.headers.get("Content-Type") or "") else json.loads(raw or "{}"))
 
+    def do_CONNECT(self):
+        # PDFHelper sends wkhtmltopdf through this server as a proxy: a https tunnel goes nowhere.
+        self.send(403, "stand-in: no tunnels", "text/plain; charset=utf-8")
+
     def route(self, form):
         try:
             path, _, q = self.path.partition("?")
+            path = path[len("http:/"):] if path.startswith("http://") else path   # a proxy request names its host
             host, _, rest = path.lstrip("/").partition("/")
             rest = "/" + rest
             query = parse_query(q)

@@ -23,6 +23,8 @@ namespace wechatSaver.Tests
             Assert.Equal("纸船晨报创刊号", back[0].title);
             Assert.Equal(12, back[0].readcount);
             Assert.Equal("MzA5OTAwMDAwMQ==_1704153900_1", back[0].finger);
+            new LinqHelper().UpdateArtDelFlag(back[0], "-2");
+            Assert.Equal("-2", new LinqHelper().GetArtListByBiz("MzA5OTAwMDAwMQ==")[0].delflag);
         }
 
         [Fact]
