@@ -336,7 +336,7 @@ namespace wechatSaver
                 MessageBox.Show("测试失败：可以打开微信文章，但无法转换PDF");
         }
 
-        // The article that 测试 opens.
+        // The article that 测试 opens: the code names none, so it is one of the stand-in's (stubs/server).
         private const string testarturl = "https://mp.weixin.qq.com/s?__biz=MzA5OTAwMDAwMQ==&mid=2650000101&idx=1&sn=8be672f80843c0151fad71c3d877f0da";
 
         private void btn_setuppack_Click(object sender, EventArgs e)
@@ -584,7 +584,7 @@ namespace wechatSaver
             if (url.StartsWith("http"))
             {
                 artPageHtml = CommonHelper.GetWXUrlTxt(url);
-                browser_wxmenu.Url = url;
+                browser_wxmenu.Url = CommonHelper.RedirectUrl(url);
             }
             else
             {
@@ -739,7 +739,7 @@ namespace wechatSaver
         {
             Dictionary<string, string> keys = ReadCommentHelper.keyparamsDict;
             string url = "https://mp.weixin.qq.com/mp/profile_ext?action=getmsg&__biz=" + TotalConfig.nowbiz + "&f=json&offset=" + offset + "&count=10&is_ok=1&scene=124"
-                + "&uin=" + keys["uin"] + "&key=" + keys["key"] + "&pass_ticket=" + keys["pass_ticket"] + "&wxtoken=&x5=0&f=json";
+                + "&uin=" + keys["uin"] + "&key=" + keys["key"] + "&pass_ticket=" + keys["pass_ticket"] + "&wxtoken=&x5=0";
             return CommonHelper.GetWXUrlTxt(url, keys["Cookie"]);
         }
 
@@ -823,10 +823,10 @@ namespace wechatSaver
                 return;
             }
             if (bgWorker_login != null && bgWorker_login.IsBusy) return;
-            JObject qr;
+            retItem qr;
             try
             {
-                qr = JObject.Parse(CommonHelper.POSTSelfUrlJSON(TotalConfig.requestQRImgurl, new Dictionary<string, string>()));
+                qr = ConvertHelper.Convert2retItem(CommonHelper.POSTSelfUrlJSON(TotalConfig.requestQRImgurl, new Dictionary<string, string>()));
             }
             catch (Exception ex)
             {
@@ -834,7 +834,7 @@ namespace wechatSaver
                 MessageBox.Show("获取登录二维码出错,请重试或联系管理员");
                 return;
             }
-            if ((string)qr["status"] != "ok")
+            if (qr.status != "ok")
             {
                 MessageBox.Show("获取登录二维码出错,请重试或联系管理员");
                 return;
@@ -851,10 +851,10 @@ namespace wechatSaver
                 bgWorker_login.DoWork += bgWorker_login_DoWork;
                 bgWorker_login.RunWorkerCompleted += bgWorker_login_RunWorkerCompleted;
             }
-            pb_loginqr.Image = Image.FromStream(new MemoryStream(Convert.FromBase64String((string)qr["qrimg"])));
+            pb_loginqr.Load(CommonHelper.RedirectUrl(qr.imgurl));
             pb_loginqr.Visible = true;
             lbl_login.Text = "请用微信扫码登录";
-            bgWorker_login.RunWorkerAsync((string)qr["extinfo"]);
+            bgWorker_login.RunWorkerAsync(qr.extinfo);
         }
 
         // The sign-in QR, shown on the page until the scan is confirmed or the time is up.
@@ -985,6 +985,11 @@ namespace wechatSaver
         private void bgWorker_search_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btn_search.Enabled = true;
+            if (e.Error != null)
+            {
+                lbl_serachinfo.Text = "搜索出错：" + e.Error.Message;
+                return;
+            }
             List<ArtForAnalyse> resultList = (List<ArtForAnalyse>)e.Result;
             UIHelper_any.Updategrv_anyArt(grv_searchresult, resultList);
             lbl_serachinfo.Text = "共找到" + resultList.Count + "篇文章";
@@ -1007,6 +1012,11 @@ namespace wechatSaver
         {
             btn_analyse.Enabled = true;
             btn_analyse.Text = "开始分析";
+            if (e.Error != null)
+            {
+                MessageBox.Show("分析出错：" + e.Error.Message);
+                return;
+            }
             string bizname = TotalConfig.nowbizname;
             AnalyseHelper analyseHelper = new AnalyseHelper();
             string zonghe = analyseHelper.GetZongHeInfo();
@@ -1039,7 +1049,7 @@ namespace wechatSaver
             foreach (var art in AnalyseHelper.analyseArtList)
             {
                 string commentstr = lh.GetCommentByArt(art);
-                if (commentstr != null)
+                if (commentstr != null && commentstr != "empty")
                 {
                     foreach (var item in ReadCommentHelper.GenCommentList(commentstr))
                     {
@@ -1108,6 +1118,11 @@ namespace wechatSaver
         private void bgworker_htmlrename_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btn_htmlrename.Enabled = true;
+            if (e.Error != null)
+            {
+                lbl_serachinfo.Text = "重命名出错：" + e.Error.Message;
+                return;
+            }
             lbl_serachinfo.Text = "重命名完成，共" + e.Result + "个文件";
         }
     }

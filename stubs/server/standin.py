@@ -84,7 +84,7 @@ def des_decrypt(b64):
     return raw[:-n].decode("utf-8")
 
 
-# ---------------------------------------------------------------- request sign (logged only)
+# ---------------------------------------------------------------- request sign
 
 _PUNCT = "_-,;:!?.'\"()[]{}@*/\\&#%`^+<=>|~$"
 
@@ -106,14 +106,10 @@ def _culture_key(s):
 
 
 def check_sign(f):
+    """The sign that Utility.CalSign makes: md5 of the five parts sorted as .NET sorts strings."""
     parts = [f.get("macfinger", ""), f.get("jwt", ""), f.get("timestamp", ""), f.get("nonce", ""), SEND_KEY]
-    sign = f.get("sign", "")
-    for name, key in (("culture", _culture_key), ("ordinal", None)):
-        s = "-".join(sorted(parts, key=key))
-        if hashlib.md5(s.encode("gb2312", "replace")).hexdigest() == sign.lower():
-            log("sign ok (%s order)" % name)
-            return
-    log("sign mismatch or missing (not enforced): %r" % sign)
+    s = "-".join(sorted(parts, key=_culture_key))
+    return hashlib.md5(s.encode("gb2312", "replace")).hexdigest() == f.get("sign", "").lower()
 
 
 # ---------------------------------------------------------------- data
@@ -143,7 +139,6 @@ class Data:
         self.tracked = {}               # jwt -> [biz, ...]
         self.qrs = {}                   # qr id -> number of checks
         self.tokens = {}                # qr id -> (jwt, username)
-        self.last_qr = None
         self.last_capture = None        # extinfo dict of the last genCommentArgs
 
     def session(self, uin, key):
@@ -538,7 +533,8 @@ def parse_capture(text):
 
 
 def maker(endpoint, f):
-    check_sign(f)
+    if not check_sign(f):
+        return {"status": "fail", "extinfo": "wrong sign"}
     typ = f.get("type", "")
     if endpoint == "GetArtFromJson":
         if typ == "genCommentArgs":
@@ -563,13 +559,10 @@ def maker(endpoint, f):
         qid = secrets.token_hex(8)
         with DATA.lock:
             DATA.qrs[qid] = 0
-            DATA.last_qr = qid
-        with open(os.path.join(DATA.folder, "media", "qr.png"), "rb") as fh:
-            png = base64.b64encode(fh.read()).decode()
-        return {"status": "ok", "extinfo": qid, "qrimg": png}
+        return {"status": "ok", "extinfo": qid, "imgurl": "http://%s/r/qrimg/%s.png" % (MAKER_HOST, qid)}
     if endpoint == "CheckQRScanedLoop":
         with DATA.lock:
-            qid = f.get("qrid") or f.get("extinfo") or f.get("id") or DATA.last_qr
+            qid = f.get("qrid")
             if qid not in DATA.qrs:
                 return {"status": "fail", "extinfo": "unknown qr"}
             DATA.qrs[qid] += 1
@@ -669,6 +662,8 @@ class Handler(BaseHTTPRequestHandler):
                 return self.send_file(os.path.join(DATA.folder, "media", "sbVideo.mp4"), "video/mp4")
             if host == "weixin.sogou.com" and rest == "/weixin":
                 return self.send(200, sogou_page(query.get("query", "").strip()))
+            if host == MAKER_HOST and rest.startswith("/r/qrimg/"):        # the sign-in QR that RequestQR names
+                return self.send_file(os.path.join(DATA.folder, "media", "qr.png"), "image/png")
             if host == MAKER_HOST and rest.startswith("/r/download/"):     # 下载补丁: the update installer, a dummy
                 return self.send(200, b"stand-in system update installer\n", "application/octet-stream")
             if host == MAKER_HOST and rest.startswith("/r/"):
