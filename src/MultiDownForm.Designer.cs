@@ -1501,8 +1501,8 @@ namespace wechatSaver
             // 
             // flowLayoutPanel2
             // 
-            this.flowLayoutPanel2.Controls.Add(this.grv_anyArt);
             this.flowLayoutPanel2.Controls.Add(this.groupBox1);
+            this.flowLayoutPanel2.Controls.Add(this.grv_anyArt);
             skinAnimator1.SetDecoration(this.flowLayoutPanel2, DecorationType.None);
             this.flowLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.flowLayoutPanel2.Location = new System.Drawing.Point(3, 3);
@@ -1513,7 +1513,7 @@ namespace wechatSaver
             // grv_anyArt
             // 
             skinAnimator1.SetDecoration(this.grv_anyArt, DecorationType.None);
-            this.grv_anyArt.Location = new System.Drawing.Point(3, 3);
+            this.grv_anyArt.Location = new System.Drawing.Point(329, 3);
             this.grv_anyArt.Name = "grv_anyArt";
             this.grv_anyArt.Size = new System.Drawing.Size(880, 440);
             this.grv_anyArt.TabIndex = 0;
@@ -1522,7 +1522,7 @@ namespace wechatSaver
             // 
             this.groupBox1.Controls.Add(this.ddgr_word);
             skinAnimator1.SetDecoration(this.groupBox1, DecorationType.None);
-            this.groupBox1.Location = new System.Drawing.Point(889, 3);
+            this.groupBox1.Location = new System.Drawing.Point(3, 3);
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Size = new System.Drawing.Size(320, 440);
             this.groupBox1.TabIndex = 1;
