@@ -940,15 +940,15 @@ namespace wechatSaver
             #endregion
 
             #region 搜狗依据标题过滤
-            // For sogou lists, the title filter keeps the first article of each title, taken from
-            // taskconfig.ArticleList.
+            // For sogou lists, the title filter keeps the first article of each title of the list
+            // filtered so far.
             if (taskconfig.issogou == "sogou")
             {
                 if (taskconfig.filterSGtitle)
                 {
                     List<string> titlelist = new List<string>();
                     var wolist = new List<Article>();
-                    foreach (var item in taskconfig.ArticleList)
+                    foreach (var item in TempfinalList)
                     {
                         if (!titlelist.Contains(item.title))
                         {

@@ -111,6 +111,10 @@ namespace wechatSaver.Tests
                 var task = Ui.Get<TaskConfig>(form, "taskconfig");
                 Assert.Equal(2, task.ArticleListOriginal.Count);
                 Assert.Equal("https://mp.weixin.qq.com/s?a=1", task.ArticleList.Single().arturl);
+                // the title filter still applies with 过滤重复标题
+                Ui.Get<TextBox>(form, "txb_titleblack").Text = "第一";
+                Ui.Call(form, "btn_confirmfilter_Click");
+                Assert.Empty(task.ArticleList);
             }
         }
     }
