@@ -177,8 +177,9 @@ namespace wechatSaver
                 string timestr = TimeHelper.ConvertStringToDateTime_fixwidth(art.pubstamp);
 
                 // The html file name is the fixed-width time string plus "_" and the article
-                // index; articles without a saved file are skipped for all counts.
-                string htmlPath = Path.Combine(TotalConfig.mainDir, bizname, "html", timestr + "_" + art.artidx + ".html");
+                // index (after 重命名 plus "_" and the title); articles without a saved file are
+                // skipped for all counts.
+                string htmlPath = Utility.FindHtmlPath(Path.Combine(TotalConfig.mainDir, bizname, "html"), timestr + "_" + art.artidx, art.title);
                 if (File.Exists(htmlPath))
                 {
                     string html = Utility.ReadTxt(htmlPath);

@@ -336,8 +336,8 @@ namespace wechatSaver
                 MessageBox.Show("测试失败：可以打开微信文章，但无法转换PDF");
         }
 
-        // The article that 测试 opens: the code names none, so it is one of the stand-in's (stubs/server).
-        private const string testarturl = "https://mp.weixin.qq.com/s?__biz=MzA5OTAwMDAwMQ==&mid=2650000101&idx=1&sn=8be672f80843c0151fad71c3d877f0da";
+        // The page that 测试 opens: WeChat's public front page.
+        private const string testarturl = "https://mp.weixin.qq.com/";
 
         private void btn_setuppack_Click(object sender, EventArgs e)
         {
@@ -367,7 +367,10 @@ namespace wechatSaver
             try
             {
                 artlistdb = ArtListDB.dtz2db(dtzpath);
-                new LinqHelper().InsertArtList(artlistdb.artlist);
+                if (artlistdb.artlist.Count > 0)
+                {
+                    new LinqHelper().InsertArtList(artlistdb.artlist);
+                }
             }
             catch (Exception ex)
             {
@@ -581,15 +584,24 @@ namespace wechatSaver
                 MessageBox.Show("请输入网址或搜索关键词");
                 return;
             }
-            if (url.StartsWith("http"))
+            try
             {
-                artPageHtml = CommonHelper.GetWXUrlTxt(url);
-                browser_wxmenu.Url = CommonHelper.RedirectUrl(url);
+                if (url.StartsWith("http"))
+                {
+                    artPageHtml = CommonHelper.GetWXUrlTxt(url);
+                    browser_wxmenu.Url = CommonHelper.RedirectUrl(url);
+                }
+                else
+                {
+                    TotalConfig.lastSogouSearchWord = url.Replace(" ", "_");
+                    artPageHtml = SoGouHelper.SearchWord(TotalConfig.GetlastSogouSearchWord_forsearch());
+                }
             }
-            else
+            catch (System.Net.WebException ex)
             {
-                TotalConfig.lastSogouSearchWord = url.Replace(" ", "_");
-                artPageHtml = SoGouHelper.SearchWord(TotalConfig.GetlastSogouSearchWord_forsearch());
+                CommonHelper.SaveLog("open page wrong " + ex.ToString());
+                MessageBox.Show("网页打开失败：" + ex.Message);
+                return;
             }
             btn_getMenu.Visible = true;
         }
@@ -962,7 +974,7 @@ namespace wechatSaver
             foreach (var art in artList)
             {
                 processCount++;
-                string htmlPath = Path.Combine(htmldir, art.pubdate + "_" + art.artidx + ".html");
+                string htmlPath = Utility.FindHtmlPath(htmldir, art.pubdate + "_" + art.artidx, art.title);
                 if (File.Exists(htmlPath))
                 {
                     string pureTxt = Utility.GetPureTxtFromFile(htmlPath);

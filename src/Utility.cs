@@ -87,6 +87,15 @@ namespace wechatSaver
 
             return title;
         }
+
+        /// <summary>
+        /// 文章保存的网页：pubdate_idx.html，重命名后为 pubdate_idx_标题.html
+        /// </summary>
+        public static string FindHtmlPath(string htmldir, string pubdate_idx, string title)
+        {
+            string htmlPath = Path.Combine(htmldir, pubdate_idx + ".html");
+            return File.Exists(htmlPath) ? htmlPath : Path.Combine(htmldir, pubdate_idx + "_" + FilterTitle(title) + ".html");
+        }
         // get md5 Hash
         public static string GetHash(String str)
         {

@@ -574,9 +574,9 @@ def maker(endpoint, f):
         return {"status": "ok", "extinfo": jwt, "jwt": jwt, "username": user, "isvip": False}
     if endpoint == "HandleMonitorArt":
         jwt = f.get("jwt", "")
-        if len(jwt) <= 10:
-            return ret_item("nologin", typ, "请先登录")
         with DATA.lock:
+            if jwt not in [t[0] for t in DATA.tokens.values()]:     # only a token that CheckQRScanedLoop handed out
+                return ret_item("nologin", typ, "请先登录")
             mine = DATA.tracked.setdefault(jwt, [])
             biz = f.get("biz", "")
             if typ == "addmonitorbiz":
@@ -684,6 +684,8 @@ class Handler(BaseHTTPRequestHandler):
 
     def wechat(self, rest, q, form):
         p = dict(q, **form)
+        if rest == "/":                 # the public front page, which 设置 → 测试 opens
+            return self.send(200, page_shell("微信公众平台", "", "<h1>微信公众平台</h1>"))
         if rest == "/s":
             hit = DATA.find(p.get("__biz", ""), p.get("mid", ""), p.get("idx", "1"), p.get("sn"))
             if not hit:

@@ -186,6 +186,24 @@ namespace wechatSaver.Tests
             Assert.True(File.Exists(Path.Combine(dir, "20240104_184500_2_折纸入门：三步折出一只船.html")));
         }
 
+        [Fact]
+        public void SearchAndAnalyseFindPagesAfterRename()
+        {
+            DownloadAccount();
+            using (var form = new MultiDownForm())
+            {
+                Ui.Call(form, "btn_htmlrename_Click");
+                Assert.True(Ui.Pump(() => Ui.Get<Button>(form, "btn_htmlrename").Enabled));
+                Ui.Get<TextBox>(form, "txb_searchword").Text = "汤圆";
+                Ui.Call(form, "btn_search_Click");
+                Assert.True(Ui.Pump(() => Ui.Get<Button>(form, "btn_search").Enabled));
+                Assert.Equal("共找到1篇文章", Ui.Get<Label>(form, "lbl_serachinfo").Text);
+                Analyse(form);
+                Assert.NotEmpty(Ui.Get<DSkinGridList>(form, "ddgr_word").Rows);
+                Assert.NotEmpty(AnalyseHelper.InverseDict["纸船"]);
+            }
+        }
+
         /// <summary>Three articles of 河灯 with the given page texts, saved and in the database.</summary>
         private static void SmallAccount(params string[] texts)
         {

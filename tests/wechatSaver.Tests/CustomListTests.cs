@@ -7,7 +7,7 @@ using wechatSaver;
 
 namespace wechatSaver.Tests
 {
-    /// <summary>The 自定义列表 page: 打开, 提取文章, 导入待下载, then the "sogou" download through SoGouHelper.MainRun.</summary>
+    /// <summary>The 自定义列表 page: 打开, 提取文章, 导入待下载, then the "sogou" download through 开始.</summary>
     public class CustomListTests
     {
         private static string[] Lines(MultiDownForm form)
@@ -16,7 +16,7 @@ namespace wechatSaver.Tests
         }
 
         [Fact]
-        public void MenuPageAndPageOfLinksAreExtractedImportedAndDownloadedThroughMainRun()
+        public void MenuPageAndPageOfLinksAreExtractedImportedAndDownloadedThroughStart()
         {
             Standin.Start();
             string dir = Standin.NewSaveDir();
@@ -46,7 +46,9 @@ namespace wechatSaver.Tests
                 Assert.Equal("灯笼列表", task.nowbizname);
                 Assert.Equal(new[] { "灯笼的做法", "纸船的新家" }, task.ArticleList.Select(a => a.title).ToArray());
 
-                new SoGouHelper { taskconfig = task, arturllist = task.ArticleList }.MainRun();
+                Ui.Call(form, "btn_start_Click");
+                Assert.True(Ui.Pump(() => !Ui.Get<System.ComponentModel.BackgroundWorker>(form, "bgWorker_down").IsBusy, 60));
+                Assert.Equal("下载完成", Ui.Get<Label>(form, "label_report").Text);
 
                 var pages = Directory.GetFiles(Path.Combine(dir, "灯笼列表", "html"), "*.html");
                 Assert.Equal(2, pages.Length);
@@ -85,6 +87,17 @@ namespace wechatSaver.Tests
                 url.Text = "没有这个词";
                 Ui.Call(form, "btn_FetchArtlistFromPage_Click");
                 Assert.Equal("此网页中没有找到文章", Ui.Messages(() => Ui.Call(form, "btn_getMenu_Click")));
+            }
+        }
+
+        [Fact]
+        public void PageThatAnswersAnErrorIsReportedAndNothingIsOpened()
+        {
+            Standin.Start();
+            using (var form = new MultiDownForm())
+            {
+                Ui.Get<TextBox>(form, "txb_artPageUrl").Text = "https://mp.weixin.qq.com/s?__biz=bad";
+                Assert.StartsWith("网页打开失败：", Ui.Messages(() => Ui.Call(form, "btn_FetchArtlistFromPage_Click")));
             }
         }
 

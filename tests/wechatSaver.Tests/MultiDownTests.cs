@@ -58,16 +58,11 @@ namespace wechatSaver.Tests
         static string HtmlDir { get { return Path.Combine(TotalConfig.mainDir, "纸船晨报", "html"); } }
 
         [Fact]
-        public void ImportFilterAndDownloadWithImagesPdfCountsAndComments()
+        public void ImportAndDownloadWithImagesPdfCountsAndComments()
         {
-            var form = Imported();
+            var form = Imported("纸船的一周回顾");
             Assert.Contains("纸船晨报", Ui.Get<Label>(form, "lbl_nowbiz").Text);
-            Assert.Equal("已导入[纸船晨报]共13篇", Ui.Get<TextBox>(form, "txb_daoru").Text);
-            Check(form, "ckb_bydate", true);
-            Ui.Get<DateTimePicker>(form, "dt_start").Value = new DateTime(2024, 1, 13);
-            Ui.Get<DateTimePicker>(form, "dt_end").Value = new DateTime(2024, 1, 13);
-            Ui.Call(form, "btn_confirmfilter_Click");
-            Assert.EndsWith("筛选后共1篇待下载", Ui.Get<TextBox>(form, "txb_daoru").Text);
+            Assert.Equal("已导入[纸船晨报]共1篇", Ui.Get<TextBox>(form, "txb_daoru").Text);
 
             ReadCommentHelper.RequestDictFromRemote(File.ReadAllText(Path.Combine(Standin.DataDir, "capture_good.txt")));
             Check(form, "ckb_comment", true);
@@ -151,6 +146,18 @@ namespace wechatSaver.Tests
             Assert.True(File.Exists(Path.Combine(HtmlDir, "20240113_203000_1.html")));
             Assert.True(File.Exists(Path.Combine(HtmlDir, "20240111_165000_1.html")));
             Assert.Equal(3, Task(form).FinishedArticleIDList.Count);
+        }
+
+        [Fact]
+        public void DataFileWithNoArticlesIsImportedAsAnEmptyList()
+        {
+            Standin.NewSaveDir();
+            string dtz = Path.Combine(TotalConfig.mainDir, "empty.dtz");
+            ArtListDB.save2dtz(dtz, new ArtListDB(new List<Article>(), Biz, "纸船晨报", 0, false, new List<int>()));
+            var form = new MultiDownForm();
+            typeof(MultiDownForm).GetField("lastdtzpath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, dtz);
+            Assert.Equal("", Ui.Messages(() => Ui.Call(form, "btn_loaddaochu_Click")));
+            Assert.Equal("已导入[纸船晨报]共0篇", Ui.Get<TextBox>(form, "txb_daoru").Text);
         }
 
         [Fact]

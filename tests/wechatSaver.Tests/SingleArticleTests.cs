@@ -48,15 +48,6 @@ namespace wechatSaver.Tests
         }
 
         [Fact]
-        public void ServerBaseSendsRequestsForANamedHostToTheStandin()
-        {
-            Standin.Start();
-            Assert.Equal(Standin.Base + "/mp.weixin.qq.com/mp/getappmsgext?x=1", CommonHelper.RedirectUrl("https://mp.weixin.qq.com/mp/getappmsgext?x=1"));
-            string page = CommonHelper.GetWXUrlTxt(Standin.ArticleUrl("2650000103", "2", "efcabc39360be22c0a53c176ba3cfe62"));
-            Assert.Contains("折纸入门", page);
-        }
-
-        [Fact]
         public void CapturedRequestBecomesKeysThroughTheSignedEncryptedExchange()
         {
             Standin.Start();

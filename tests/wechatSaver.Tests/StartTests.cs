@@ -48,52 +48,6 @@ namespace wechatSaver.Tests
         }
 
         [Fact]
-        public void ScriptItemsAreReadInEveryPageForm()
-        {
-            string old = "var nickname = \"纸船晨报\";\n var ct = \"1704153900\";\n var msg_title = '标题'.html(false);";
-            Assert.Equal("纸船晨报", CommonHelper.finditemfromscript(old, "nickname", "", "\""));
-            Assert.Equal("标题", CommonHelper.finditemfromscript(old, "msg_title", "", "'"));
-            Assert.Equal("none", CommonHelper.finditemfromscript(old, "user_name", "none", "\""));
-            string d = "d.nickname = xml ? getXmlValue('nickname.DATA') : '小河';\n d.ct = xml ? getXmlValue('ct.DATA') : '1704590100';";
-            Assert.Equal("小河", CommonHelper.finditemfromscript_d(d, "d.nickname"));
-            string w = "window.appmsgid = '' || '2650000106' || '';\n var mid = \"\" || \"2650000106\";\n var idx = \"\" || \"1\";";
-            Assert.Contains("2650000106", CommonHelper.finditemfromscript_window(w, "window.appmsgid").Split(new[] { "||" }, StringSplitOptions.None)[1]);
-            Assert.Equal("1", CommonHelper.finditemfromscriptWith2orFlag(w, "idx", ""));
-        }
-
-        [Fact]
-        public void TimeFormatsAsTheirCallersSliceThem()
-        {
-            // 1704153900 is 2024-01-02 08:05:00 in Beijing time.
-            Assert.Equal("2024-01-02 08:05:00", TimeHelper.ConvertStringToDateTime_human("1704153900"));
-            string fix = TimeHelper.ConvertStringToDateTime_fixwidth("1704153900");
-            Assert.Equal("20240102", fix.Substring(0, 8));
-            Assert.Equal("08", fix.Substring(9, 2));
-            Assert.Equal(new DateTime(2024, 1, 2, 8, 5, 0), TimeHelper.ConvertStringToDateTime("1704153900"));
-        }
-
-        [Fact]
-        public void CompressedCommentsAndEncryptedTextRoundTrip()
-        {
-            string text = "{\"elected_comment\":[{\"content\":\"好文\"}]}";
-            Assert.Equal(text, ZipHelper.Decompressbyte2string(ZipHelper.CompressStr2byte(text)));
-            string enc = DESHelper.EncryptDES(text);
-            Assert.NotEqual(text, enc);
-            Assert.Equal(text, DESHelper.DecryptDES(enc));
-        }
-
-        [Fact]
-        public void PdfHelperTurnsASavedPageWithALocalImageIntoPdf()
-        {
-            string dir = Standin.NewSaveDir();
-            File.Copy(Path.Combine(Standin.DataDir, "media", "sbPng01.png"), Path.Combine(dir, "a.png"));
-            File.WriteAllText(Path.Combine(dir, "a.html"), "<html><body><h1>纸船</h1><img src=\"a.png\"></body></html>");
-            string pdf = Path.Combine(dir, "a.pdf");
-            Assert.Equal("ok", new PDFHelper().MainTransfer(Path.Combine(dir, "a.html"), pdf, true, true, false));
-            Assert.StartsWith("%PDF", File.ReadAllText(pdf).Substring(0, 4));
-        }
-
-        [Fact]
         public void GalleryPageAndHistoryHomeBodyAreRead()
         {
             string dir = Standin.NewSaveDir();

@@ -12,6 +12,15 @@ namespace wechatSaver.Tests
 {
     public class UserCenterMonitorTests
     {
+        /// <summary>Signs in with the calls that 登录 makes (RequestQR, then CheckQRScanedLoop); returns the stand-in's token.</summary>
+        private static string SignIn()
+        {
+            string qrid = ConvertHelper.Convert2retItem(CommonHelper.POSTSelfUrlJSON(TotalConfig.requestQRImgurl, new Dictionary<string, string>())).extinfo;
+            var post = new Dictionary<string, string> { { "qrid", qrid } };
+            CommonHelper.POSTSelfUrlJSON(TotalConfig.checkQRScanResulturl, post);   // the first check answers "wait"
+            return ConvertHelper.Convert2retItem(CommonHelper.POSTSelfUrlJSON(TotalConfig.checkQRScanResulturl, post)).jwt;
+        }
+
         [Fact]
         public void LoginNeedsAgreementThenStoresTokenFromQRAndShowsTracking()
         {
@@ -48,7 +57,7 @@ namespace wechatSaver.Tests
         {
             Standin.Start();
             string dir = Standin.NewSaveDir();
-            TotalConfig.jwt = "standin.test" + Guid.NewGuid().ToString("N");
+            TotalConfig.jwt = SignIn();
             using (var form = new MultiDownForm())
             {
                 Ui.Call(form, "btn_addmonitorbiz_Click");
@@ -84,13 +93,15 @@ namespace wechatSaver.Tests
         }
 
         [Fact]
-        public void AddMonitorReadsServerAnswersOkNobizAndCountlimit()
+        public void AddMonitorReadsServerAnswersNologinOkNobizAndCountlimit()
         {
             Standin.Start();
             TotalConfig.jwt = "standin.test" + Guid.NewGuid().ToString("N");
             using (var mf = new MonitorForm())
             {
                 mf.CloseCB = s => s;
+                Assert.Equal("请先登录", Ui.Messages(() => Ui.Call(mf, "AddMonitor", "MzA5OTAwMDAwMQ==", "纸船晨报", "")));
+                TotalConfig.jwt = SignIn();
                 string msgs = Ui.Messages(() =>
                 {
                     Ui.Call(mf, "AddMonitor", "MzA5OTAwMDAwMQ==", "纸船晨报", "");
