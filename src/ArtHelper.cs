@@ -109,9 +109,8 @@ namespace wechatSaver
                 if (taskconfig.TransferPDF)
                 {
                     var savepdfpath = System.IO.Path.Combine(taskconfig.PDFDir, ToFileName(ArtInstance.pubdate + "_" + ArtInstance.artidx + "_img.jpg"));
-                    // overwrite is false, so File.Copy throws if the PDF folder already holds this
-                    // file.
-                    System.IO.File.Copy(savepath, savepdfpath, false);
+                    // A copy left by an earlier run is overwritten.
+                    System.IO.File.Copy(savepath, savepdfpath, true);
                 }
                 return "ok";
             }
@@ -120,8 +119,8 @@ namespace wechatSaver
             if (!taskconfig.FinishedArticleIDList.Contains(ArtInstance.pubdate + "_" + ArtInstance.artidx) && !System.IO.File.Exists(htmlpath))
             {
                 // Text shorter than 10 characters counts as "nothing passed in", so the page is
-                // fetched here. Longer text passed by the caller is used as it stands, but only
-                // the fetch branch builds and saves a document.
+                // fetched here. Longer text passed by the caller is used as it stands; both are
+                // parsed and saved below.
                 if (htmltxt.Length < 10)
                 {
                     htmltxt = CommonHelper.GetWXUrlTxt(ArtInstance.arturl, "", "", "", "");
@@ -133,82 +132,82 @@ namespace wechatSaver
                         // request was made even though nothing was saved.
                         return "pinfan";
                     }
+                }
+                doc = new HtmlAgilityPack.HtmlDocument();
+                doc.LoadHtml(htmltxt);
+                //检测删除文章
+                if (CheckArtStatus(doc) != "ok")
+                {
+                    //设置失效
+                    if (taskconfig.AddComment)
+                    {
+                        LinqHelper linq = new LinqHelper();
+                        linq.UpdateArtDelFlag(ArtInstance, "-2");
+                    }
+
+                    return "del";
+                }
+
+                //--------文章转移
+                var zhuanyiurl = CheckZhuanyi(doc);
+                // A moved article is fetched once more from its new link after a fixed 3
+                // second pause. Only one hop is followed, because the reloaded page is not
+                // checked for a move again.
+                if (zhuanyiurl != "nozhuanyi")
+                {
+                    //如果被转移
+                    ArtInstance.arturl = zhuanyiurl;
+                    System.Threading.Thread.Sleep(3000);
+                    htmltxt = CommonHelper.GetWXUrlTxt(ArtInstance.arturl, "", "", "", "");
+                    needsleep = true;
+                    //-------检测访问频繁-------------
+                    if (CheckPinFan(htmltxt) != "ok")
+                    {
+                        return "pinfan";
+                    }
                     doc = new HtmlAgilityPack.HtmlDocument();
                     doc.LoadHtml(htmltxt);
                     //检测删除文章
                     if (CheckArtStatus(doc) != "ok")
                     {
-                        //设置失效
-                        if (taskconfig.AddComment)
-                        {
-                            LinqHelper linq = new LinqHelper();
-                            linq.UpdateArtDelFlag(ArtInstance, "-2");
-                        }
-
+                        // A page that is deleted after a move is not flagged in the database,
+                        // unlike the direct-delete path above and the reload path below.
                         return "del";
                     }
-
-                    //--------文章转移
-                    var zhuanyiurl = CheckZhuanyi(doc);
-                    // A moved article is fetched once more from its new link after a fixed 3
-                    // second pause. Only one hop is followed, because the reloaded page is not
-                    // checked for a move again.
-                    if (zhuanyiurl != "nozhuanyi")
-                    {
-                        //如果被转移
-                        ArtInstance.arturl = zhuanyiurl;
-                        System.Threading.Thread.Sleep(3000);
-                        htmltxt = CommonHelper.GetWXUrlTxt(ArtInstance.arturl, "", "", "", "");
-                        needsleep = true;
-                        //-------检测访问频繁-------------
-                        if (CheckPinFan(htmltxt) != "ok")
-                        {
-                            return "pinfan";
-                        }
-                        doc = new HtmlAgilityPack.HtmlDocument();
-                        doc.LoadHtml(htmltxt);
-                        //检测删除文章
-                        if (CheckArtStatus(doc) != "ok")
-                        {
-                            // A page that is deleted after a move is not flagged in the database,
-                            // unlike the direct-delete path above and the reload path below.
-                            return "del";
-                        }
-                    }
-
-                    // AddDate reads the inline scripts, so it runs before ChangeJs. ChangeJs only
-                    // blanks script src attributes and leaves inline text alone, but this order
-                    // keeps the reads independent of it.
-                    AddDate(doc);
-                    ChangeCss(doc);
-                    ChangeJs(doc);
-                    if (downimg)
-                    {
-                        SaveImg(doc);
-                    }
-                    //----------------保存音频视频------------
-                    VideoAudioHelper videoAudioHelper = null;
-                    // One helper serves both media kinds, so it is created only when at least one
-                    // is wanted. Each Down call below is guarded by the same flag, so it is never
-                    // used while null.
-                    if (downaudio || downvideo)
-                    {
-                        videoAudioHelper = new VideoAudioHelper(bgworker, ArtInstance, taskconfig);
-                    }
-                    if (downaudio)
-                    {
-                        videoAudioHelper.DownAudio(doc);
-                    }
-                    if (downvideo)
-                    {
-                        videoAudioHelper.DownVideo(doc);
-                    }
-
-                    // UTF8Encoding(false) writes no byte order mark at the start of the saved
-                    // page.
-                    UTF8Encoding uTF8Encoding = new UTF8Encoding(false);
-                    doc.Save(htmlpath, uTF8Encoding);
                 }
+
+                // AddDate reads the inline scripts, so it runs before ChangeJs. ChangeJs only
+                // blanks script src attributes and leaves inline text alone, but this order
+                // keeps the reads independent of it.
+                AddDate(doc);
+                ChangeCss(doc);
+                ChangeJs(doc);
+                if (downimg)
+                {
+                    SaveImg(doc);
+                }
+                //----------------保存音频视频------------
+                VideoAudioHelper videoAudioHelper = null;
+                // One helper serves both media kinds, so it is created only when at least one
+                // is wanted. Each Down call below is guarded by the same flag, so it is never
+                // used while null.
+                if (downaudio || downvideo)
+                {
+                    videoAudioHelper = new VideoAudioHelper(bgworker, ArtInstance, taskconfig);
+                }
+                if (downaudio)
+                {
+                    videoAudioHelper.DownAudio(doc);
+                }
+                if (downvideo)
+                {
+                    videoAudioHelper.DownVideo(doc);
+                }
+
+                // UTF8Encoding(false) writes no byte order mark at the start of the saved
+                // page.
+                UTF8Encoding uTF8Encoding = new UTF8Encoding(false);
+                doc.Save(htmlpath, uTF8Encoding);
             }
             else
             {
@@ -246,7 +245,8 @@ namespace wechatSaver
             if (downReadLikeFlag)
             {
                 readCommentHelper = new ReadCommentHelper(doc);
-                readCommentHelper.getCommentFlag = downReadLikeFlag;
+                // Both kinds default to on; comments are fetched only when asked for.
+                readCommentHelper.getCommentFlag = downCommentFlag;
             }
             //----------评论
             if (downCommentFlag)
@@ -255,7 +255,7 @@ namespace wechatSaver
                 {
                     readCommentHelper = new ReadCommentHelper(doc);
                 }
-                readCommentHelper.getReadFlag = downCommentFlag;
+                readCommentHelper.getReadFlag = downReadLikeFlag;
             }
             if (readCommentHelper != null)
             {
@@ -383,7 +383,7 @@ namespace wechatSaver
                 {
                     //-------自动生成------ 
                     var pos = jscripttxt.IndexOf("mid");
-                    var tst = jscripttxt.Substring(pos, 15);
+                    var tst = jscripttxt.Substring(pos, Math.Min(15, jscripttxt.Length - pos));
                     if (tst.Contains("||"))
                     {
                         var scripttxt = jscripttxt;
@@ -780,6 +780,7 @@ namespace wechatSaver
                                 var del_flag = subitem["del_flag"].ToString();
                                 var cover = subitem["cover"].ToString();
                                 article.coverurl = cover;
+                                article.copyright = copyright_stat;
 
                                 article.digest = subdigest;
                                 article.yuanwenurl = subyuanwenurl;
@@ -817,9 +818,9 @@ namespace wechatSaver
                     article.delflag = "1";
                     article.pubstamp = item["comm_msg_info"]["datetime"].ToString();
                     article.pubdate = TimeHelper.ConvertStringToDateTime_fixwidth(article.pubstamp);
-                    // The runs of "nnn" and "nn" are replaced before "\n", longest first, so that
-                    // a longer run is not split into partial matches.
-                    article.content = item["comm_msg_info"]["content"].ToString().Replace("nnn", "<br>").Replace("nn", "<br>").Replace("\\n", "<br>");
+                    // Runs of three and two literal "\n" are replaced before a single one, longest
+                    // first, so that a longer run becomes one line break.
+                    article.content = item["comm_msg_info"]["content"].ToString().Replace("\\n\\n\\n", "<br>").Replace("\\n\\n", "<br>").Replace("\\n", "<br>");
                     articlelist.Add(article);
                 }
             }

@@ -357,7 +357,7 @@ namespace wechatSaver
         public static ArtListDB dtz2db(string dtzsavepath)
         {
 
-            using (FileStream fs = new FileStream(dtzsavepath, FileMode.Open))
+            using (FileStream fs = new FileStream(dtzsavepath, FileMode.Open, FileAccess.Read))
             {
                 System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                 // The binder limits which types the file may instantiate. Any type not in

@@ -136,6 +136,7 @@ namespace wechatSaver
 
             //写入文件
             pkg.Save();
+            pkg.Dispose();
             
         }
 
@@ -169,7 +170,7 @@ namespace wechatSaver
             var artRow = 0;
             var excelRow = 1;
             var grayColorRow = 0;
-            foreach (Article art in AnalyseHelper.analyseArtList)
+            foreach (Article art in artList)
             {
                 var filepath = db.GetCommentByArt(art);
                 if (filepath != null)
@@ -226,7 +227,6 @@ namespace wechatSaver
                                 r.Style.Fill.PatternType = ExcelFillStyle.Solid;//填充
                                 System.Drawing.Color colFromHex = System.Drawing.Color.FromArgb(226, 226, 226);
                                 r.Style.Fill.BackgroundColor.SetColor(colFromHex);//灰色背景
-                                r.AutoFilter = true;
                             }
                         }
                     }
@@ -236,6 +236,7 @@ namespace wechatSaver
 
             //写入文件
             pkg.Save();
+            pkg.Dispose();
         }
     }
 }

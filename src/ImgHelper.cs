@@ -182,6 +182,7 @@ namespace wechatSaver
         {
             if (File.Exists(savepath))
                 return "ok";
+            HttpWebResponse response = null;
             try
             {
                 if (url.StartsWith("//"))
@@ -196,9 +197,18 @@ namespace wechatSaver
                 request.Accept = "text/html,application/xhtml+xml,application/xml;q=0.9,*/*;q=0.8";
                 request.KeepAlive = true;
                 request.Headers.Add("Accept-Language", "zh-CN,zh;q=0.8,en-US;q=0.5,en;q=0.3");
-                HttpWebResponse response = request.GetResponse() as HttpWebResponse;
+                response = request.GetResponse() as HttpWebResponse;
                 Stream stream = response.GetResponseStream();
                 int bufferlen = (int)response.ContentLength;
+                if (bufferlen < 0)
+                {
+                    // A chunked answer carries no length: the body is read whole first.
+                    MemoryStream whole = new MemoryStream();
+                    stream.CopyTo(whole);
+                    whole.Position = 0;
+                    stream = whole;
+                    bufferlen = (int)whole.Length;
+                }
                 int bufferlen2 = bufferlen;
                 byte[] buffer = new byte[bufferlen];
                 int idx = 0;
@@ -225,13 +235,19 @@ namespace wechatSaver
 
                 } while (true);
                 stream.Close();
-                FileStream fs = new FileStream(savepath, FileMode.Create);
-                fs.Write(buffer, 0, buffer.Length);
-                fs.Close();
+                response.Close();
+                using (FileStream fs = new FileStream(savepath, FileMode.Create))
+                {
+                    fs.Write(buffer, 0, buffer.Length);
+                }
                 return "ok";
             }
             catch (Exception ex)
             {
+                if (response != null)
+                {
+                    response.Close();
+                }
                 CommonHelper.SaveLog("error when down img " + url + " path " + savepath + " exception info:" + ex.ToString());
                 return "fail";
             }

@@ -53,7 +53,8 @@ namespace wechatSaver
             LinqHelper artRep = new LinqHelper();
             // Rows are looked up by bizname, not biz, so the comparison below only finds rows
             // whose stored Bizname matches the first input item's name.
-            List<Article> allartListByBizName = artRep.GetArtListByBizName(bizName);
+            // A name that GetArtListByBizName refuses gives no stored rows to compare with.
+            List<Article> allartListByBizName = artRep.GetArtListByBizName(bizName) ?? new List<Article>();
             List<Article> tofillartList = new List<Article>();
             List<Article> tofillNewArtList = new List<Article>();
             foreach (var inputArt in InputArtList)
@@ -84,6 +85,7 @@ namespace wechatSaver
                         if ((tmpart != null) && tmpart.readcount <= inputArt.readcount )
                         {
                             //oldart重新读取信息后才覆盖更新
+                            inputArt.id = tmpart.id;
                             tofillartList.Add(inputArt);
                         }
                     }
@@ -96,13 +98,17 @@ namespace wechatSaver
                 }
             }
 
-            // All new articles go in through one connection and one transaction. If an insert
-            // throws, the commit is skipped and none of this batch is committed.
+            // All new articles go in, and the queued stored rows are overwritten by id, through one
+            // connection and one transaction. If a write throws, the commit is skipped and none
+            // of this batch is committed.
             using (var db = SQLiteTools.CreateDataConnection(ConnectionString))
             {
                 db.BeginTransaction();
                 foreach ( var art in tofillNewArtList ) {
                     db.Insert( art );
+                }
+                foreach ( var art in tofillartList ) {
+                    db.Update( art );
                 }
                 db.CommitTransaction();
             }
@@ -194,9 +200,9 @@ namespace wechatSaver
             // status is bound as a parameter after trimming, and artid is a long formatted into
             // the statement text.
             string mark = "update  SGArticles set status=@status where ID=" + artid;//插入字段
-            SQLiteConnection conn = new SQLiteConnection(ConnectionString);
+            using SQLiteConnection conn = new SQLiteConnection(ConnectionString);
             conn.Open();
-            SQLiteCommand command = new SQLiteCommand(mark, conn);
+            using SQLiteCommand command = new SQLiteCommand(mark, conn);
             command.Parameters.AddWithValue("@status", status.Trim());
             int effectrow = command.ExecuteNonQuery();
             command.Dispose();
@@ -363,11 +369,11 @@ namespace wechatSaver
         {
             // ID is bound as a parameter, so artid is passed as text to SQLite.
             string mark = "select * from Articles where ID=@id";
-            SQLiteConnection conn = new SQLiteConnection(ConnectionString);
+            using SQLiteConnection conn = new SQLiteConnection(ConnectionString);
             conn.Open();
-            SQLiteCommand command = new SQLiteCommand(mark, conn);
+            using SQLiteCommand command = new SQLiteCommand(mark, conn);
             command.Parameters.AddWithValue("@id", artid);
-            SQLiteDataReader dataReader = command.ExecuteReader();
+            using SQLiteDataReader dataReader = command.ExecuteReader();
             Article onearticle = null;
             // If several rows matched, the last one read is kept. With no rows, null is returned.
             // The id field of the result is not filled.
@@ -428,11 +434,11 @@ namespace wechatSaver
                 return null ;
             }
             var sql = "select * from Articles where biz=@biz order by Pubstamp ";
-            SQLiteConnection conn = new SQLiteConnection(ConnectionString);
+            using SQLiteConnection conn = new SQLiteConnection(ConnectionString);
             conn.Open();
-            SQLiteCommand command = new SQLiteCommand(sql, conn);
+            using SQLiteCommand command = new SQLiteCommand(sql, conn);
             command.Parameters.AddWithValue("@biz", biz.Trim());
-            SQLiteDataReader dataReader = command.ExecuteReader();
+            using SQLiteDataReader dataReader = command.ExecuteReader();
             List<Article> onebizartList = new List<Article>();
             while (dataReader.Read())
             {
@@ -489,11 +495,11 @@ namespace wechatSaver
             }
             // The SQL orders by Pubstamp, but the list is reordered by pubdate before returning.
             var sql = "select * from Articles where Bizname=@bizname order by Pubstamp ";
-            SQLiteConnection conn = new SQLiteConnection(ConnectionString);
+            using SQLiteConnection conn = new SQLiteConnection(ConnectionString);
             conn.Open();
-            SQLiteCommand command = new SQLiteCommand(sql, conn);
+            using SQLiteCommand command = new SQLiteCommand(sql, conn);
             command.Parameters.AddWithValue("@bizname", bizName.Trim());
-            SQLiteDataReader dataReader = command.ExecuteReader();
+            using SQLiteDataReader dataReader = command.ExecuteReader();
             var resultlist = new List<Article>();
             while (dataReader.Read())
             {
@@ -555,11 +561,11 @@ namespace wechatSaver
             // The number is trimmed and bound as a parameter. Rows come back ordered by Pubstamp
             // ascending.
             string mark = "select * from SGArticles where SogouNum=@sogounum order by Pubstamp ";
-            SQLiteConnection conn = new SQLiteConnection(ConnectionString);
+            using SQLiteConnection conn = new SQLiteConnection(ConnectionString);
             conn.Open();
-            SQLiteCommand command = new SQLiteCommand(mark, conn);
+            using SQLiteCommand command = new SQLiteCommand(mark, conn);
             command.Parameters.AddWithValue("@sogounum", SoGounum .Trim());
-            SQLiteDataReader dataReader = command.ExecuteReader();
+            using SQLiteDataReader dataReader = command.ExecuteReader();
             List<SGArticle> onebizartList = new List<SGArticle>();
             while (dataReader.Read())
             {

@@ -23,6 +23,7 @@ namespace wechatSaver
         List<Article> oldArtlist = null;
         DataTable dt;
         Action<string, bool> updateUIHandler;
+        EventHandler<DSkinGridListMouseEventArgs> artItemClick;
         public MonitorForm()
         {
             InitializeComponent();
@@ -127,8 +128,10 @@ namespace wechatSaver
                 List<Article> artlist = retitem.artList;
                 if(artlist==null || artlist.Count()==0)
                 {
-                    // Returning here keeps the current grid and queue as they are.
-                    return; // empty update no need to requery
+                    // Returning here keeps the current grid and queue as they are; a full refresh
+                    // goes on with an empty list, so the grid drops what is no longer tracked.
+                    if (!refreshall) return; // empty update no need to requery
+                    artlist = new List<Article>();
                 }
 
                 List<Article> mergArtlist = null;
@@ -146,8 +149,8 @@ namespace wechatSaver
                 BindArtList(mergArtlist);
                 // Only one download pass runs at a time. If the worker is busy, the articles
                 // queued by BindArtList are picked up by the running pass, because DownArt drains
-                // the shared queue until it is empty.
-                if(bgworker1.IsBusy==false)
+                // the shared queue until it is empty. An empty list starts no pass.
+                if(bgworker1.IsBusy==false && mergArtlist.Count > 0)
                 {
                     bgworker1.RunWorkerAsync(mergArtlist);
                     //start download
@@ -255,9 +258,8 @@ namespace wechatSaver
             glst_artlst.Columns.Add(new DSkinGridListColumn() { Name = "标题", Width = 270, ItemType = ControlType.Label, DataPropertyName = "arttitle" });
             glst_artlst.Columns.Add(new DSkinGridListColumn() { Name = "下载状态", Width = 60, ItemType = ControlType.DateTime, DataPropertyName = "downstatus" });
             glst_artlst.Columns.Add(new DSkinGridListColumn() { Name = "查看文章", Width = 60, ItemType = ControlType.Link, DataPropertyName = "openurl" });
-            // This handler is added on every BindArtList call without removing the earlier one, so
-            // after n binds a single click runs n times.
-            glst_artlst.ItemClick += (object ob, DSkinGridListMouseEventArgs arg) =>
+            // One handler for every bind: the earlier subscription is removed before it is added.
+            artItemClick = artItemClick ?? ((object ob, DSkinGridListMouseEventArgs arg) =>
             {
                 int index = arg.CellIndex;
                 DataRowView dataView = (DataRowView)arg.Item.RowData;
@@ -278,7 +280,9 @@ namespace wechatSaver
                     }
                     wbrowser.Url = thisurl;
                 }
-            };
+            });
+            glst_artlst.ItemClick -= artItemClick;
+            glst_artlst.ItemClick += artItemClick;
             glst_artlst.DataBind();
         }
         /// <summary>
@@ -348,9 +352,10 @@ namespace wechatSaver
                     {
                         CommonHelper.SaveLog("transfer pdf wrong " + pdffilename);
                     }
-                    // Progress 1 is reported even when the PDF could not be made; the UI then
-                    // shows the row as downloaded.
-                    bgworker1.ReportProgress(1,onArt);
+                    // Progress 0 marks a save that failed, or a saved page that could not be made
+                    // into a PDF; the UI then shows the row as failed.
+                    bool failed = (saveresult != "ok" && saveresult != "exists") || (File.Exists(htmlFile) && !File.Exists(pdffilename));
+                    bgworker1.ReportProgress(failed ? 0 : 1,onArt);
                 }catch(Exception e)
                 {
                     CommonHelper.SaveLog("error " + e.ToString());
@@ -391,20 +396,19 @@ namespace wechatSaver
 
         }
         /// <summary>
-        /// Matches rows by arturl. art.ext_str1 and the table cell are set to downloaded for any
-        /// status; only the grid cell depends on status. Only the first matching grid row is
-        /// updated.
+        /// Matches rows by arturl. art.ext_str1, the table cell and the grid cell show downloaded
+        /// or failed by status. Only the first matching grid row is updated.
         /// </summary>
         void Updatedrv(Article art, string status)
         {
-            art.ext_str1 = "已下载";
+            art.ext_str1 = status == "ok" ? "已下载" : "下载失败";
             if (dt != null)
             {
                 foreach (DataRow dr in dt.Rows)
                 {
                     if (dr[4].ToString() == art.arturl)
                     {
-                        dr[5] = "已下载";
+                        dr[5] = art.ext_str1;
                     }
                 }
             }
@@ -421,8 +425,8 @@ namespace wechatSaver
                     }
                     else if(status=="wrong")
                     {
-                        row.Cells[4].Value = "下载失败";
-                        row.Cells[4].ForeColor = Color.Red;
+                        row.Cells[3].Value = "下载失败";
+                        row.Cells[3].ForeColor = Color.Red;
                         
                     }  
                     break;
@@ -452,15 +456,19 @@ namespace wechatSaver
                 if (pb_face.Image != null)
                 {
                     pb_face.Image.Dispose();
+                    pb_face.Image = null;
                 }
                 if (File.Exists(facepngFile))
                 {
                     File.Delete(facepngFile);
                 }
                 ImgHelper imh = new ImgHelper(null, null);
-                imh.DownImg(searchedBizInfo.headurl, facepngFile, null, "");
-                Image img = Image.FromFile(facepngFile);
-                pb_face.Image = img;
+                // A failed download leaves the picture box empty.
+                if (imh.DownImg(searchedBizInfo.headurl, facepngFile, null, "") == "ok")
+                {
+                    Image img = Image.FromFile(facepngFile);
+                    pb_face.Image = img;
+                }
             }
             dSkinPanel1.Visible = true;
         }
@@ -543,9 +551,18 @@ namespace wechatSaver
             Dictionary<string, string> postDic = new Dictionary<string, string>();
             postDic["type"] = "delmonitorbiz";
             postDic["biz"] = biz1;
-            string retStr = CommonHelper.POSTSelfUrlJSON(TotalConfig.MonitorArturl, postDic);
-            // Unlike UpdateMonitorArt, a network or parse error here is not caught.
-            retItem retitem = ConvertHelper.Convert2retItem(retStr);
+            retItem retitem;
+            try
+            {
+                string retStr = CommonHelper.POSTSelfUrlJSON(TotalConfig.MonitorArturl, postDic);
+                retitem = ConvertHelper.Convert2retItem(retStr);
+            }
+            catch (Exception ex)
+            {
+                CommonHelper.SaveLog("network wrong " + ex.ToString());
+                MessageBox.Show("删除失败，请重试");
+                return;
+            }
             if (retitem.status == "ok")
             {
                 List<BizInfo> bizlist = retitem.bizlist;

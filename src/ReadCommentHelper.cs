@@ -105,12 +105,13 @@ namespace wechatSaver
             foreach (var item in (JObject)JsonConvert.DeserializeObject(extinfo))
             {
                 string key = item.Key.ToString().Trim();
-                // Every key except "checkurl" is copied, with key and value trimmed.
+                // Every key except "checkurl" is copied, with key and value trimmed. "key" is
+                // checked as well.
                 if (key != "checkurl")
                 {
                     jod[key] = ((JValue)item.Value).ToString().Trim();
                 }
-                else if (key == "key")
+                if (key == "key")
                 {
                     string keystr = ((JValue)item.Value).ToString().Trim();
                     if (keystr.Length < 5)
@@ -237,8 +238,8 @@ namespace wechatSaver
                 }
                 // Only the first script that yields a non-empty appmsgid counts. After that,
                 // hasAppmsgid blocks both the _g and window branches. These branches write into
-                // the artDict built from msg_link, so a script reaching them before any msg_link
-                // script has set artDict will throw.
+                // the artDict built from msg_link; before any msg_link script has set artDict,
+                // the value stays in commentid only.
                 if (artinnertxt.Contains("_g.appmsgid") &&  !hasAppmsgid)
                 {
                     //appmsgid的元素寄生于window.msg_link之上，且全部window.msg_link版本都是_g/_s等变量开头
@@ -255,7 +256,10 @@ namespace wechatSaver
                             // The appmsgid value is written into the commentid field too. The
                             // artDict "commentid" entry is left unchanged.
                             commentid = cm;
-                            artDict["appmsgid"] = commentid;
+                            if (artDict != null)
+                            {
+                                artDict["appmsgid"] = commentid;
+                            }
                             if(commentid.Length>0)
                             {
                                 hasAppmsgid = true;//只要应该有了就赋值,无论是不是对的commenid
@@ -282,7 +286,10 @@ namespace wechatSaver
                         if (cm.Length > 0)
                         {
                             commentid = cm;
-                            artDict["appmsgid"] = commentid;
+                            if (artDict != null)
+                            {
+                                artDict["appmsgid"] = commentid;
+                            }
                             if (commentid.Length > 0)
                             {
                                 hasAppmsgid = true;//只要应该有了就赋值,无论是不是对的commenid
@@ -582,13 +589,24 @@ namespace wechatSaver
         }
 
         /// <summary>
-        /// Returns "break" when the response shows the session key is no longer accepted, otherwise
-        /// "ok". Input that is not a JSON object makes the cast throw instead; this includes
-        /// "empty" and "wrong".
+        /// Returns "break" when the response shows the session key is no longer accepted, or when
+        /// it is not a JSON object, such as the "wrong" marker; otherwise "ok".
         /// </summary>
         public static string CheckReadLikestr(string readlikestr )
         {
-            JObject jo = (JObject)JsonConvert.DeserializeObject(readlikestr);
+            JObject jo = null;
+            try
+            {
+                jo = (JObject)JsonConvert.DeserializeObject(readlikestr);
+            }
+            catch (Exception ex)
+            {
+                CommonHelper.SaveLog("error when check readlikestr " + ex.ToString());
+            }
+            if (jo == null)
+            {
+                return "break";
+            }
             JToken ticket = jo["appmsgticket"];
             if (ticket != null && ticket["ticket"] != null)
             {
@@ -702,8 +720,7 @@ namespace wechatSaver
         }
         /// <summary>
         /// Mobile variant of the comment fetch. It differs in sending the captured "Cookie" entry,
-        /// which must be present in keyparamsDict, and in returning "empty" instead of
-        /// "commentidzero" when commentid is "0".
+        /// which must be present in keyparamsDict.
         /// </summary>
         public string GetCommentstr_m()
         {
@@ -725,7 +742,7 @@ namespace wechatSaver
             sb.Append("&comment_id=" + artDict["commentid"]);
             if (artDict["commentid"] == "0")
             {
-                return "empty";
+                return "commentidzero";
             }
             sb.Append("&offset=0");
             sb.Append("&limit=100");
@@ -746,12 +763,12 @@ namespace wechatSaver
         }
 
         /// <summary>
-        /// Returns "break" only for the known expired-verification page or a non-"ok" errmsg.
-        /// Unparseable text, including "empty", is logged and still treated as "ok".
+        /// Returns "break" for the known expired-verification page, a non-"ok" errmsg, or text
+        /// that is not JSON, which is logged. "commentidzero" and "empty" are "ok".
         /// </summary>
         public static string CheckCommentstr(string commentstr)
         {
-            if (commentstr == "commentidzero")
+            if (commentstr == "commentidzero" || commentstr == "empty")
             {
                 return "ok";
             }
@@ -771,7 +788,7 @@ namespace wechatSaver
             }catch(Exception ex)
             {
                 CommonHelper.SaveLog("error when check commentstr "+ex.ToString());
-               
+                return "break";
             }
             
 
@@ -974,12 +991,12 @@ namespace wechatSaver
         {
             JsonHelper json = new JsonHelper();
 
-            // The text is always HTML-decoded once, and the HtmlDecode flag still decodes the
-            // original input only once. The flag therefore changes nothing.
+            // The text is always HTML-decoded once, and the HtmlDecode flag decodes it a second
+            // time, for doubly encoded text.
             string jsontxt2 = Utility.HTMLDeCode(jsontxt);
             if (HtmlDecode)
             {
-                jsontxt2 = Utility.HTMLDeCode(jsontxt);
+                jsontxt2 = Utility.HTMLDeCode(jsontxt2);
             }
             JObject jo =(JObject)JsonConvert.DeserializeObject(jsontxt2);
             JToken jsonlist = jo["list"];
@@ -1000,10 +1017,8 @@ namespace wechatSaver
                 {
                     i=i + 1;
                     string title_tmp = item["app_msg_ext_info"]["title"].ToString();
-                    // Keeps the first 10 characters of the culture-formatted date with '/'
-                    // replaced by '-'. The result matches yyyy-MM-dd only under a culture whose
-                    // short date is year-first with two-digit month and day.
-                    string date_tmp = TimeHelper.ConvertStringToDateTime(item["comm_msg_info"]["datetime"].ToString()).ToString().Trim().Substring(0, 10).Replace("/", "-");
+                    // The date part, yyyy-MM-dd, whatever the culture.
+                    string date_tmp = TimeHelper.ConvertStringToDateTime_human(item["comm_msg_info"]["datetime"].ToString()).Substring(0, 10);
 
                     string crawl_link_tmp = (item["app_msg_ext_info"]["content_url"]).ToString().Replace("\\/", "/");
                     string appmsgtype = @"49";
@@ -1031,7 +1046,8 @@ namespace wechatSaver
                             crawl_link_tmp = (itemm["content_url"]).ToString().Replace("\\/", "/");
                             appmsgtype = @"49";
 
-                            if (!used_Url.Contains(crawl_link_tmp))
+                            // Deleted items with a link of 10 characters or fewer are skipped here too.
+                            if (crawl_link_tmp.Length > 10 && !used_Url.Contains(crawl_link_tmp))
                             {
                                 used_Url.Add(crawl_link_tmp);
                                 string ser = JsonHelper.GenDicFromUrl(crawl_link_tmp)["idx"];

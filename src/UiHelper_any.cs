@@ -8,6 +8,8 @@ namespace wechatSaver
 {
     public class UIHelper_any
     {
+        // The open-button handler, one for every grid, so a rebuilt grid keeps a single one.
+        static EventHandler<DSkinGridListMouseEventArgs> openArtClick;
 
 
         /// <summary>
@@ -70,7 +72,7 @@ namespace wechatSaver
             dGridList.Columns[6].DataPropertyName = "open";
 
 
-            dGridList.ItemClick += new EventHandler<DSkinGridListMouseEventArgs>((object ob, DSkinGridListMouseEventArgs arg) =>
+            openArtClick = openArtClick ?? new EventHandler<DSkinGridListMouseEventArgs>((object ob, DSkinGridListMouseEventArgs arg) =>
             {
                 // Only clicks in display column 6, the open button, act. The URL comes from table
                 // field 7 (arturl), with "&amp;" unescaped.
@@ -91,6 +93,8 @@ namespace wechatSaver
 
                 }
             });
+            dGridList.ItemClick -= openArtClick;
+            dGridList.ItemClick += openArtClick;
 
 
 

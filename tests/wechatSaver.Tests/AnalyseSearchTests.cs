@@ -80,8 +80,10 @@ namespace wechatSaver.Tests
 
                 int row = Enumerable.Range(0, words.Rows.Count).First(i => (string)words.Rows[i].Cells[1].Value == "纸船");
                 var click = typeof(MultiDownForm).GetMethod("ddgr_word_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance);
-                click.Invoke(form, new object[] { words, new DSkinGridListMouseEventArgs(words.Rows[row], 1, MouseButtons.Left, 1, 0, 0) });
+                for (int i = 0; i < 2; i++)
+                    click.Invoke(form, new object[] { words, new DSkinGridListMouseEventArgs(words.Rows[row], 1, MouseButtons.Left, 1, 0, 0) });
                 var arts = Ui.Get<DSkinGridList>(form, "grv_anyArt");
+                Assert.Equal(1, Ui.ItemClickHandlers(arts));
                 Assert.Equal(AnalyseHelper.InverseDict["纸船"].Count, arts.Rows.Count);
                 Assert.Contains(arts.Rows.Cast<DSkinGridListRow>(), r => (string)r.Cells[1].Value == "纸船晨报创刊号" && (int)r.Cells[3].Value == 3);
 
@@ -143,6 +145,19 @@ namespace wechatSaver.Tests
                     Assert.Equal("|_", sheet.Cells[3, 6].Value);
                     Assert.Equal("谢谢支持，我们会坚持每天一只纸船。", sheet.Cells[3, 8].Value);
                 }
+                // the list handed in is the one exported
+                var analysed = AnalyseHelper.analyseArtList;
+                AnalyseHelper.analyseArtList = new List<Article>();
+                try
+                {
+                    new ExcelHelper().GenCommentExcel(analysed, new FileInfo(Path.Combine(TotalConfig.mainDir, "own.xlsx")));
+                }
+                finally
+                {
+                    AnalyseHelper.analyseArtList = analysed;
+                }
+                using (var pkg = new ExcelPackage(new FileInfo(Path.Combine(TotalConfig.mainDir, "own.xlsx"))))
+                    Assert.Equal("纸船晨报创刊号", pkg.Workbook.Worksheets["统计表"].Cells[2, 2].Value);
             }
         }
 

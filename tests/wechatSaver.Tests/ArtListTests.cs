@@ -138,7 +138,7 @@ namespace wechatSaver.Tests
             string link = "https://mp.weixin.qq.com/s?__biz=QQ==&amp;mid=7&amp;idx={0}&amp;sn=s{0}#wechat_redirect";
             Func<int, string> art = i => "\"title\":\"t" + i + "\",\"content_url\":\"" + string.Format(link, i) + "\",\"digest\":\"d\",\"source_url\":\"\",\"cover\":\"c\",\"author\":\"a\",\"del_flag\":1";
             string list = "{\"list\":["
-                + "{\"comm_msg_info\":{\"type\":1,\"datetime\":1704153900,\"content\":\"早上好\"}},"
+                + "{\"comm_msg_info\":{\"type\":1,\"datetime\":1704153900,\"content\":\"早上好 planning\\\\n\\\\n明天见\"}},"
                 + "{\"comm_msg_info\":{\"type\":3,\"datetime\":1704153800},\"image_msg_ext_info\":{\"cdn_url\":\"https://mmbiz.qpic.cn/x\"}},"
                 + "{\"comm_msg_info\":{\"type\":49,\"datetime\":1704153700},\"app_msg_ext_info\":{" + art(1) + ",\"is_multi\":1,\"multi_app_msg_item_list\":[{" + art(2) + "},{" + art(1) + "},{" + art(3) + "}]}},"
                 + "{\"comm_msg_info\":{\"type\":49,\"datetime\":1704153600},\"app_msg_ext_info\":{" + art(3) + ",\"is_multi\":0,\"multi_app_msg_item_list\":[]}}]}";
@@ -146,11 +146,32 @@ namespace wechatSaver.Tests
 
             var arts = ArtHelper.GetArtListFromJsonTxt(page, "QQ==", "号");
             Assert.Equal(new[] { "1", "3", "49", "49", "49" }, arts.Select(a => a.arttype));
-            Assert.Equal("早上好", arts[0].content);
+            Assert.Equal("早上好 planning<br>明天见", arts[0].content);
             Assert.Equal("https://mmbiz.qpic.cn/x", arts[1].arturl);
             Assert.Equal(new[] { "t1", "t2", "t3" }, arts.Skip(2).Select(a => a.title));
             Assert.Equal(new[] { "1", "2", "3" }, arts.Skip(2).Select(a => a.artidx));
             Assert.All(arts, a => Assert.Equal("号", a.bizname));
+        }
+
+        [Fact]
+        public void HistoryReadForCommentsGivesYearFirstDatesAndSkipsEmptyLinks()
+        {
+            string link = "https://mp.weixin.qq.com/s?__biz=QQ==&mid=7&idx={0}&sn=s{0}";
+            string list = "{\"list\":[{\"comm_msg_info\":{\"type\":49,\"datetime\":1704153700},\"app_msg_ext_info\":{\"title\":\"t1\",\"content_url\":\"" + string.Format(link, 1)
+                + "\",\"is_multi\":1,\"multi_app_msg_item_list\":[{\"title\":\"gone\",\"content_url\":\"\"},{\"title\":\"t2\",\"content_url\":\"" + string.Format(link, 2) + "\"}]}}]}";
+            string page = new Newtonsoft.Json.Linq.JObject { ["general_msg_list"] = list }.ToString();
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try
+            {
+                var arts = ReadCommentHelper.GetArtListFromJsonTxt(page, "QQ==", "号");
+                Assert.Equal(new[] { "t1", "t2" }, arts.Select(a => a.title));
+                Assert.All(arts, a => Assert.Equal("2024-01-02", a.pubdate));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
     }
 }

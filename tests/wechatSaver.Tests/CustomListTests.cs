@@ -57,6 +57,7 @@ namespace wechatSaver.Tests
                 var linq = new LinqHelper();
                 Assert.All(linq.GetSoGouArtListByNum("灯笼列表"), a => Assert.Equal("down", a.status));
                 Assert.All(linq.GetSoGouArtListByNum("纸船菜单"), a => Assert.Equal("", a.status));
+                Assert.Equal(5, SGArticle.ConvertSGArt2Art(SGArticle.ConvertArt2SGArt(new Article { commentcount = 5 })).commentcount);
             }
         }
 

@@ -14,6 +14,22 @@ namespace wechatSaver.Tests
     {
         const string Biz = "MzA5OTAwMDAwMQ==";
 
+        /// <summary>The newest history page of 纸船晨报, parsed by the program, in a fresh save folder.</summary>
+        static List<Article> NewestPage()
+        {
+            Standin.Start();
+            Standin.NewSaveDir();
+            string json = CommonHelper.GetWXUrlTxt("https://mp.weixin.qq.com/mp/profile_ext?action=getmsg&__biz=" + Biz
+                + "&offset=0&count=10&uin=MTAwMjAwMzAw&key=b7c1e2f0a9d84c6e8f1a2b3c4d5e6f708192a3b4c5d6e7f8091a2b3c4d5e6f70&pass_ticket=StandinPassTicketGood0001");
+            return ArtHelper.GetArtListFromJsonTxt(json, Biz, "纸船晨报");
+        }
+
+        static void Load(MultiDownForm form, string dtz)
+        {
+            typeof(MultiDownForm).GetField("lastdtzpath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, dtz);
+            Ui.Call(form, "btn_loaddaochu_Click");
+        }
+
         /// <summary>
         /// A fresh save folder, the newest history page of 纸船晨报 parsed by the program and written
         /// as a .dtz (only the articles whose titles are given, when any), and the page with that
@@ -21,19 +37,14 @@ namespace wechatSaver.Tests
         /// </summary>
         static MultiDownForm Imported(params string[] titles)
         {
-            Standin.Start();
-            string dir = Standin.NewSaveDir();
-            string json = CommonHelper.GetWXUrlTxt("https://mp.weixin.qq.com/mp/profile_ext?action=getmsg&__biz=" + Biz
-                + "&offset=0&count=10&uin=MTAwMjAwMzAw&key=b7c1e2f0a9d84c6e8f1a2b3c4d5e6f708192a3b4c5d6e7f8091a2b3c4d5e6f70&pass_ticket=StandinPassTicketGood0001");
-            List<Article> list = ArtHelper.GetArtListFromJsonTxt(json, Biz, "纸船晨报");
+            List<Article> list = NewestPage();
             if (titles.Length > 0)
                 list = titles.Select(t => list.First(a => a.title == t)).ToList();
-            string dtz = Path.Combine(dir, "paperboat.dtz");
+            string dtz = Path.Combine(TotalConfig.mainDir, "paperboat.dtz");
             ArtListDB.save2dtz(dtz, new ArtListDB(list, Biz, "纸船晨报", list.Count, false, new List<int>()));
             var form = new MultiDownForm();
-            typeof(MultiDownForm).GetField("lastdtzpath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, dtz);
             Ui.Get<TextBox>(form, "txb_waitseconds").Text = "0";
-            Ui.Call(form, "btn_loaddaochu_Click");
+            Load(form, dtz);
             return form;
         }
 
@@ -149,14 +160,71 @@ namespace wechatSaver.Tests
         }
 
         [Fact]
+        public void ImportOverwritesStoredArticlesOnlyWithCountsAtLeastAsHigh()
+        {
+            var form = Imported("纸船的一周回顾");
+            var list = Task(form).ArticleList;
+            string dtz = Path.Combine(TotalConfig.mainDir, "newer.dtz");
+            foreach (int count in new[] { 150, 120 })
+            {
+                list[0].readcount = count;
+                ArtListDB.save2dtz(dtz, new ArtListDB(list, Biz, "纸船晨报", 1, false, new List<int>()));
+                Load(form, dtz);
+                Assert.Equal(150, new LinqHelper().GetArtListByBiz(Biz).Single().readcount);
+            }
+        }
+
+        [Fact]
+        public void MainSaveTakesOnlyTheKindsAskedForSavesGivenPageTextAndRedoesAnImagePost()
+        {
+            var list = NewestPage();
+            new LinqHelper().InsertArtList(list);
+            ReadCommentHelper.RequestDictFromRemote(File.ReadAllText(Path.Combine(Standin.DataDir, "capture_good.txt")));
+            var task = new TaskConfig { HtmlDir = HtmlDir, PDFDir = Path.Combine(TotalConfig.mainDir, "纸船晨报", "pdf"),
+                FinishedArticleIDList = new List<string>(), AddComment = true, commentSource = "pc", TransferPDF = true };
+            Directory.CreateDirectory(task.HtmlDir);
+            Directory.CreateDirectory(task.PDFDir);
+            Func<string, Article> art = t => list.First(a => a.title == t);
+            var linq = new LinqHelper();
+
+            Assert.Equal("ok", new ArtHelper(art("纸船的一周回顾"), task) { downReadLikeFlag = true }.MainSave());
+            Assert.True(art("纸船的一周回顾").readcount > 0);
+            Assert.Null(linq.GetCommentByArt(art("纸船的一周回顾")));
+            Assert.Equal("ok", new ArtHelper(art("冬至的汤圆"), task) { downCommentFlag = true }.MainSave());
+            Assert.Equal(0, art("冬至的汤圆").readcount);
+            Assert.NotNull(linq.GetCommentByArt(art("冬至的汤圆")));
+
+            var given = art("新年计划：一百只纸船");
+            new ArtHelper(given, new TaskConfig { HtmlDir = HtmlDir, FinishedArticleIDList = new List<string>() }).MainSave(CommonHelper.GetWXUrlTxt(given.arturl));
+            Assert.Contains("一百只纸船", File.ReadAllText(Path.Combine(HtmlDir, given.pubdate + "_1.html")));
+
+            var image = list.First(a => a.arttype == "3");
+            new ArtHelper(image, task).MainSave();
+            new ArtHelper(image, task).MainSave();
+            Assert.True(File.Exists(Path.Combine(task.PDFDir, image.pubdate + "_1_img.jpg")));
+        }
+
+        [Fact]
+        public void PagesAndAnswersThatCannotBeUsedGiveEmptyOrBreak()
+        {
+            var doc = new HtmlAgilityPack.HtmlDocument();
+            doc.LoadHtml("<script>window.msg_link = \"\";\nwindow.appmsgid = '2650000101' || '';</script>");
+            Assert.Equal("empty", new ReadCommentHelper(doc).GenArgsFromArt());
+
+            Assert.Equal("break", ReadCommentHelper.CheckReadLikestr("wrong"));
+
+            doc.LoadHtml("<script>var msg_link = \"http://mp.weixin.qq.com/s?__biz=QQ==&mid=1&idx=1&sn=s#rd\";\nvar comment_id = \"0\" || \"0\" * 1;</script>");
+            Assert.Empty(ReadCommentHelper.GenCommentList(new ReadCommentHelper(doc).GetCommentstr_m()));
+        }
+
+        [Fact]
         public void DataFileWithNoArticlesIsImportedAsAnEmptyList()
         {
             Standin.NewSaveDir();
             string dtz = Path.Combine(TotalConfig.mainDir, "empty.dtz");
             ArtListDB.save2dtz(dtz, new ArtListDB(new List<Article>(), Biz, "纸船晨报", 0, false, new List<int>()));
             var form = new MultiDownForm();
-            typeof(MultiDownForm).GetField("lastdtzpath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, dtz);
-            Assert.Equal("", Ui.Messages(() => Ui.Call(form, "btn_loaddaochu_Click")));
+            Assert.Equal("", Ui.Messages(() => Load(form, dtz)));
             Assert.Equal("已导入[纸船晨报]共0篇", Ui.Get<TextBox>(form, "txb_daoru").Text);
         }
 
@@ -168,8 +236,7 @@ namespace wechatSaver.Tests
             Assert.Equal("请先导入数据文件", Ui.Messages(() => Ui.Call(form, "btn_start_Click")));
             string notdtz = Path.Combine(TotalConfig.mainDir, "notes.dtz");
             File.WriteAllText(notdtz, "not a data file");
-            typeof(MultiDownForm).GetField("lastdtzpath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, notdtz);
-            Assert.Contains("导入失败", Ui.Messages(() => Ui.Call(form, "btn_loaddaochu_Click")));
+            Assert.Contains("导入失败", Ui.Messages(() => Load(form, notdtz)));
             Assert.Null(Task(form).ArticleListOriginal);
 
             form = Imported("纸船的一周回顾");

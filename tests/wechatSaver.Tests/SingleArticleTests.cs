@@ -34,6 +34,30 @@ namespace wechatSaver.Tests
         }
 
         [Fact]
+        public void ImageSentInChunksWithoutLengthIsSavedWhole()
+        {
+            byte[] png = File.ReadAllBytes(Path.Combine(Standin.DataDir, "media", "sbPng01.png"));
+            string server = Standin.Serve(ctx =>
+            {
+                ctx.Response.SendChunked = true;
+                ctx.Response.OutputStream.Write(png, 0, png.Length);
+            });
+            string saved = Path.Combine(Path.GetTempPath(), "wechatSaverTests", System.Guid.NewGuid().ToString("N") + ".png");
+            Directory.CreateDirectory(Path.GetDirectoryName(saved));
+            string old = CommonHelper.serverBase;
+            CommonHelper.serverBase = server;
+            try
+            {
+                Assert.Equal("ok", new ImgHelper(null).DownImg("https://mmbiz.qpic.cn/mmbiz_png/sbPng01/640?wx_fmt=png", saved));
+            }
+            finally
+            {
+                CommonHelper.serverBase = old;
+            }
+            Assert.Equal(png, File.ReadAllBytes(saved));
+        }
+
+        [Fact]
         public void EmptyOrNonArticleLinkIsRefusedWithoutRequest()
         {
             using (var form = new SaveOneArtForm())

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using wechatSaver;
@@ -72,6 +73,31 @@ namespace wechatSaver.Tests
             return dir;
         }
 
+        /// <summary>
+        /// A loopback server of the test's own, answering each request with respond (for answers
+        /// the stand-in never gives); returns its base address.
+        /// </summary>
+        public static string Serve(Action<HttpListenerContext> respond)
+        {
+            var probe = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            string baseUrl = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            var listener = new HttpListener();
+            listener.Prefixes.Add(baseUrl + "/");
+            listener.Start();
+            new System.Threading.Thread(() =>
+            {
+                while (true)
+                {
+                    var ctx = listener.GetContext();
+                    respond(ctx);
+                    ctx.Response.Close();
+                }
+            }) { IsBackground = true }.Start();
+            return baseUrl;
+        }
+
         public static string ArticleUrl(string mid, string idx, string sn, string biz = "MzA5OTAwMDAwMQ==")
         {
             return "https://mp.weixin.qq.com/s?__biz=" + biz + "&mid=" + mid + "&idx=" + idx + "&sn=" + sn;
@@ -86,6 +112,13 @@ namespace wechatSaver.Tests
         public static T Get<T>(object obj, string name)
         {
             return (T)obj.GetType().GetField(name, Any).GetValue(obj);
+        }
+
+        /// <summary>How many handlers a grid's ItemClick holds.</summary>
+        public static int ItemClickHandlers(DSkin.Controls.DSkinGridList grid)
+        {
+            var handlers = (Delegate)typeof(DSkin.Controls.DSkinGridList).GetField("ItemClick", Any).GetValue(grid);
+            return handlers == null ? 0 : handlers.GetInvocationList().Length;
         }
 
         public static object Call(object obj, string name, params object[] args)

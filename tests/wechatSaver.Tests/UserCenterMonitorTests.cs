@@ -93,6 +93,49 @@ namespace wechatSaver.Tests
         }
 
         [Fact]
+        public void AvatarThatCannotBeHadLeavesThePictureEmptyAndAFailedRemovalIsReported()
+        {
+            Standin.Start();
+            Standin.NewSaveDir();
+            TotalConfig.jwt = SignIn();
+            using (var mf = new MonitorForm())
+            {
+                mf.CloseCB = s => s;
+                string url = Standin.ArticleUrl("2650000301", "1", "dade68dc87d7b91c977746dc9e75a8bd", "MzA5OTAwMDAwMw==");
+                byte[] page = System.Text.Encoding.UTF8.GetBytes(CommonHelper.GetWXUrlTxt(url));
+                Ui.Get<TextBox>(mf, "txb_arturl").Text = url;
+                Ui.Call(mf, "btn_searchBiz_Click");
+                var face = Ui.Get<PictureBox>(mf, "pb_face");
+                Assert.NotNull(face.Image);
+                Assert.Equal("成功添加跟踪[星河杂记]", Ui.Messages(() => Ui.Call(mf, "AddMonitor", "MzA5OTAwMDAwMw==", "星河杂记", "")));
+                Ui.Get<DSkinListBox>(mf, "lsb_bizlist").SelectedIndex = 0;
+                string standin = CommonHelper.serverBase;
+                try
+                {
+                    // the page is served, the avatar is not
+                    CommonHelper.serverBase = Standin.Serve(ctx =>
+                    {
+                        if (ctx.Request.Url.AbsolutePath.StartsWith("/mp.weixin.qq.com/"))
+                            ctx.Response.OutputStream.Write(page, 0, page.Length);
+                        else
+                            ctx.Response.StatusCode = 404;
+                    });
+                    Ui.Call(mf, "btn_searchBiz_Click");
+                    Assert.Equal("星河杂记", Ui.Get<TextBox>(mf, "txb_name").Text);
+                    Assert.Null(face.Image);
+
+                    CommonHelper.serverBase = Standin.Serve(ctx => ctx.Response.StatusCode = 500);
+                    Assert.Equal("删除失败，请重试", Ui.Messages(() => Ui.Call(mf, "btn_delBiz_Click")));
+                    Assert.Single(Ui.Get<DSkinListBox>(mf, "lsb_bizlist").Items);
+                }
+                finally
+                {
+                    CommonHelper.serverBase = standin;
+                }
+            }
+        }
+
+        [Fact]
         public void AddMonitorReadsServerAnswersNologinOkNobizAndCountlimit()
         {
             Standin.Start();
