@@ -235,7 +235,6 @@ namespace wechatSaver
 
                 } while (true);
                 stream.Close();
-                response.Close();
                 using (FileStream fs = new FileStream(savepath, FileMode.Create))
                 {
                     fs.Write(buffer, 0, buffer.Length);
@@ -244,12 +243,15 @@ namespace wechatSaver
             }
             catch (Exception ex)
             {
+                CommonHelper.SaveLog("error when down img " + url + " path " + savepath + " exception info:" + ex.ToString());
+                return "fail";
+            }
+            finally
+            {
                 if (response != null)
                 {
                     response.Close();
                 }
-                CommonHelper.SaveLog("error when down img " + url + " path " + savepath + " exception info:" + ex.ToString());
-                return "fail";
             }
         }
 

@@ -42,8 +42,7 @@ namespace wechatSaver.Tests
                 ctx.Response.SendChunked = true;
                 ctx.Response.OutputStream.Write(png, 0, png.Length);
             });
-            string saved = Path.Combine(Path.GetTempPath(), "wechatSaverTests", System.Guid.NewGuid().ToString("N") + ".png");
-            Directory.CreateDirectory(Path.GetDirectoryName(saved));
+            string saved = Path.Combine(Standin.NewSaveDir(), "chunked.png");
             string old = CommonHelper.serverBase;
             CommonHelper.serverBase = server;
             try
