@@ -4,8 +4,11 @@ namespace wechatSaver
 {
     public partial class MultiDownForm
     {
-        private void InitializeComponentPart4()
+        private void InitializeSettingsAndDownloadPages()
         {
+            // 
+            // label42
+            // 
             skinAnimator1.SetDecoration(this.label42, DecorationType.None);
             this.label42.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.label42.Location = new System.Drawing.Point(12, 18);
@@ -1794,11 +1797,8 @@ namespace wechatSaver
             this.bgWorker_down.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgWorker_down_DoWork);
             this.bgWorker_down.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.bgWorker_down_ProgressChanged);
             this.bgWorker_down.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bgWorker_down_RunWorkerCompleted);
-            // 
-            // label42
-            // 
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5();
+            this.InitializeSettingsAndDownloadPages();
+            this.InitializeListDataAndUserPages();
         }
 
         #endregion

@@ -104,7 +104,7 @@ namespace wechatSaver
             this.btn_downone.TabIndex = 11;
             this.btn_downone.Text = "单篇下载";
             this.btn_downone.UseVisualStyleBackColor = false;
-            this.btn_downone.Click += new System.EventHandler(this.pictureBox2_Click);
+            this.btn_downone.Click += new System.EventHandler(this.btn_downone_Click);
             // 
             // btn_multidown
             // 
@@ -119,7 +119,7 @@ namespace wechatSaver
             this.btn_multidown.TabIndex = 8;
             this.btn_multidown.Text = "批量下载";
             this.btn_multidown.UseVisualStyleBackColor = false;
-            this.btn_multidown.Click += new System.EventHandler(this.pictureBox1_Click);
+            this.btn_multidown.Click += new System.EventHandler(this.btn_multidown_Click);
             // 
             // flowLayoutPanel1
             // 

@@ -28,7 +28,7 @@ namespace wechatSaver
                  
             }
             else
-                pictureBox1_Click(null, null);
+                btn_multidown_Click(null, null);
             };
         }
         private string reportPCinfo()
@@ -41,7 +41,7 @@ namespace wechatSaver
         /// Click handler for the batch download button. Creates the page once and reuses it
         /// afterwards. The other pages are hidden so only one page fills the content area.
         /// </summary>
-        private void pictureBox1_Click(object sender, EventArgs e)
+        private void btn_multidown_Click(object sender, EventArgs e)
         {
             if (multidownForm == null)
             {
@@ -67,7 +67,7 @@ namespace wechatSaver
         /// Click handler for the single-article button. It follows the same create-once,
         /// hide-the-others pattern.
         /// </summary>
-        private void pictureBox2_Click(object sender, EventArgs e)
+        private void btn_downone_Click(object sender, EventArgs e)
         {
 
             if (saveoneartForm == null)

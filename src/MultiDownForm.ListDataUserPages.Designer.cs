@@ -4,7 +4,7 @@ namespace wechatSaver
 {
 	public partial class MultiDownForm : CCWin.CCSkinMain
 	{
-		private void InitializeComponentPart5()
+		private void InitializeListDataAndUserPages()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(wechatSaver.MultiDownForm));
 			this.panel_config.Controls.Add(this.pb_buy);
