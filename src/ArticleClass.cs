@@ -537,7 +537,7 @@ namespace wechatSaver
             }
             return fromweb;
         }
-        public static List<Article> FineArtListFromMenu(HtmlAgilityPack.HtmlDocument doc)
+        public static List<Article> FindArtListFromMenu(HtmlAgilityPack.HtmlDocument doc)
         {
             var nodelist = doc.DocumentNode.Descendants("script");
             int i = 0;

@@ -133,7 +133,7 @@ namespace wechatSaver
         {
             if (taskconfig.issogou == "sogou")
             {
-                e.Result = new SoGouHelper() { taskconfig = taskconfig, arturllist = taskconfig.ArticleList }.MainRun(bgWorker_down);
+                e.Result = new SoGouHelper() { taskconfig = taskconfig, artlist = taskconfig.ArticleList }.MainRun(bgWorker_down);
                 return;
             }
             taskconfig.HtmlDir = System.IO.Path.Combine(TotalConfig.mainDir, taskconfig.nowbizname, "html");
@@ -536,7 +536,7 @@ namespace wechatSaver
             HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
             doc.LoadHtml(artPageHtml);
             //公众号菜单页，否则按普通网页中的链接提取
-            artlistFromPage = ArtListFun.FineArtListFromMenu(doc) ?? ArtListFun.GetArtFromPage(doc);
+            artlistFromPage = ArtListFun.FindArtListFromMenu(doc) ?? ArtListFun.GetArtFromPage(doc);
             if (artlistFromPage.Count == 0)
             {
                 MessageBox.Show("此网页中没有找到文章");

@@ -911,7 +911,7 @@ namespace wechatSaver
                 sbf.Append("<div class='comm_head_logo' ><img class='comm_head_img' src='" + WebUtility.HtmlEncode(item.logourl) + "'/></div>");
                 sbf.Append("<div class='comm_body' ><div class='comm_firstline' >");
                 sbf.Append("<div class='nickname' >" + WebUtility.HtmlEncode(item.nickname) + " </div>");
-                sbf.Append("<div class='zan' ><img src='file:///" + wxfaceHelpercs.GetZanImgpath() + "' style='width:14px;height:14px;' />");
+                sbf.Append("<div class='zan' ><img src='file:///" + wxfaceHelper.GetZanImgpath() + "' style='width:14px;height:14px;' />");
                 // A like count of 0 shows only the icon, with no number.
                 if (item.likenum > 0)
                 {
@@ -928,7 +928,7 @@ namespace wechatSaver
                     
                     foreach (CommentItemBase itemc in item.replycommentList)
                     {
-                        sbsub.Append("<div class='reply_main'><div class='reply_firstline'><div class='greenbar'></div><div class='nickname'>" + WebUtility.HtmlEncode(itemc.nickname) + "</div><div class='zan'><img src='file:///" + wxfaceHelpercs.GetZanImgpath() + "' style='width:14px;height:14px;' />");
+                        sbsub.Append("<div class='reply_main'><div class='reply_firstline'><div class='greenbar'></div><div class='nickname'>" + WebUtility.HtmlEncode(itemc.nickname) + "</div><div class='zan'><img src='file:///" + wxfaceHelper.GetZanImgpath() + "' style='width:14px;height:14px;' />");
                         if(itemc.likenum > 0)
                         {
                             sbsub.Append(itemc.likenum.ToString());
@@ -955,7 +955,7 @@ namespace wechatSaver
 
             }
             string html = @"<div style='width:670px;margin:0 auto'>"+commentitems.ToString()+@"</div>";
-            wxfaceHelpercs wxf = new wxfaceHelpercs();
+            wxfaceHelper wxf = new wxfaceHelper();
             html=wxf.FilterFace(html);
             return html;
         }
@@ -969,7 +969,7 @@ namespace wechatSaver
             StringBuilder sb = new StringBuilder();
             sb.Append("<div class='linkread' style='width: 670px; clear: both; '><div style='float:left; color:#727272;'>阅读 ");
             sb.Append(readnum);
-            sb.Append("</div><div class='zan' ><img src='file:///" + wxfaceHelpercs.GetZanImgpath() + "' style='width:14px;height:14px;' />");
+            sb.Append("</div><div class='zan' ><img src='file:///" + wxfaceHelper.GetZanImgpath() + "' style='width:14px;height:14px;' />");
             sb.Append(" 赞 " + oldlikenum);
             sb.Append("     在看 "+likenum);
             sb.Append("</div></div>");

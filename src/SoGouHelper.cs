@@ -15,7 +15,7 @@ namespace wechatSaver
         public TaskConfig taskconfig;
         public string cookie;
 
-        public List<Article> arturllist;
+        public List<Article> artlist;
 
         /// <summary>
         /// 根据一个关键词（可能在搜狗中等同于公众号的名字），搜索相关的推文列表
@@ -25,8 +25,7 @@ namespace wechatSaver
         {
             string encoded = System.Web.HttpUtility.UrlEncode(word, UTF8Encoding.UTF8);
             string url = "https://weixin.sogou.com/weixin?type=2&s_from=input&query="+ encoded + "&ie=utf8&_sug_=n&_sug_type_=";
-            string result = CommonHelper.GetSogouTxt(url, "");
-            return result;
+            return CommonHelper.GetSogouTxt(url, "");
         }
 
 
@@ -37,7 +36,6 @@ namespace wechatSaver
         public string MainRun(BackgroundWorker bg = null)
         {
             //准备目录
-            var mainDir = TotalConfig.mainDir;
 
             //整个保存文件的过程的记录
             taskconfig.FinishedArticleIDList = new List<string>();
@@ -71,13 +69,14 @@ namespace wechatSaver
             artHelper.taskconfig = taskconfig;
             
 
-            int artCounts = arturllist.Count;
+            int artCounts = artlist.Count;
             int nowArt = 0;
             //遍历文章列表中的每一个url，逐个下载
-            foreach (var arturl in arturllist)
+            foreach (var art in artlist)
             {
-                artHelper.ArtInstance = arturl;
-                var r= artHelper.MainSave2();
+                artHelper.ArtInstance = art;
+                artHelper.MainSave2();
+
 
                 nowArt = nowArt + 1;
                 // This divides by the list length only when the loop has at least one item, so an

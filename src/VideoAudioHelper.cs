@@ -52,10 +52,8 @@ namespace wechatSaver
             // HtmlAgilityPack returns null, not an empty collection, when nothing matches. So -1
             // means the page has no iframe, and a call that gets past this check never returns 0.
             HtmlAgilityPack.HtmlNodeCollection iframenodes = doc.DocumentNode.SelectNodes("//iframe");
-            string error = "";
             if (iframenodes == null)
             {
-                error += "no video";
                 return -1;
 
             }
@@ -110,24 +108,22 @@ namespace wechatSaver
         {
             // Same null rule as DownVideo: -1 when the page has no mpvoice element.
             HtmlAgilityPack.HtmlNodeCollection audionode = doc.DocumentNode.SelectNodes("//mpvoice");
-            string error = "";
             if (audionode == null)
             {
-                error += "no Audeo";
                 return -1;
 
             }
             int audioidx = 0;
             //audioidx is also idx number for each audio. the first one is 1.
-            foreach (HtmlAgilityPack.HtmlNode iframenode in audionode)
+            foreach (HtmlAgilityPack.HtmlNode voicenode in audionode)
             {//one article can have serveral audio. need to download every one
                 // Every mpvoice node uses up a number, even one without voice_encode_fileid that
                 // is not downloaded.
                 audioidx += 1;
                 string fileid = "";//this is the audio file id
-                if (iframenode.Attributes.Contains("voice_encode_fileid"))
+                if (voicenode.Attributes.Contains("voice_encode_fileid"))
                 {
-                    fileid = iframenode.Attributes["voice_encode_fileid"].Value;
+                    fileid = voicenode.Attributes["voice_encode_fileid"].Value;
                     string downurl = "https://res.wx.qq.com/voice/getvoice?mediaid=" + fileid;
                     // The second clip of article 2 from 20190101 becomes 20190101_2_2_mp3.mp3.
                     string downfilename = artInstance.pubdate + "_" + artInstance.artidx + "_" + audioidx.ToString() + "_mp3.mp3";
@@ -151,14 +147,14 @@ namespace wechatSaver
     /// Turns bracketed emoji codes such as [微笑] into img tags that point at numbered PNGs in the
     /// imgs folder beside the executable.
     /// </summary>
-    public class wxfaceHelpercs
+    public class wxfaceHelper
     {
         Dictionary<string, string> facedict = new Dictionary<string, string>();
         //data came from https://wx.qq.com/cgi-bin/mmwebwx-bin/webwxgetemoticon?seq=1553132717970
         //and find "Content":"\\u5FAE\\u7B11","MsgImgStr":"/zh_CN/htmledition/v2/images/spacer.gif" ,then add string "signature",and MsgImgStr value is ""
         //convert unicode to utf8
         //[微笑][撇嘴][色][发呆][得意][流泪][害羞][闭嘴][睡][大哭][尴尬][发怒][调皮][呲牙][惊讶][难过][酷][冷汗][抓狂][吐][偷笑][可爱][白眼][傲慢][饥饿][困][惊恐][流汗][憨笑][大兵][奋斗][咒骂][疑问][嘘][晕][折磨][衰][骷髅][敲打][再见][擦汗][抠鼻][鼓掌][糗大了][坏笑][左哼哼][右哼哼][哈欠][鄙视][委屈][快哭了][阴险][亲亲][吓][可怜][菜刀][西瓜][啤酒][篮球][乒乓][咖啡][饭][猪头][玫瑰][凋谢][示爱][爱心][心碎][蛋糕][闪电][炸弹][便便][月亮][太阳][拥抱][强][弱][握手][胜利][抱拳][勾引][拳头][OK][跳跳][发抖][怄火][转圈][嘿哈][捂脸][奸笑][机智][皱眉][耶][红包]
-        public wxfaceHelpercs()
+        public wxfaceHelper()
         {
             // Each value is the N in an expression_N.png file name, not a position. The numbers
             // skip values and are not in order, so they must follow the image files rather than be
@@ -269,7 +265,8 @@ namespace wechatSaver
             foreach (KeyValuePair<string, string> p in this.facedict)
             {
                 string s = "[" + p.Key + "]";
-                string imgpath = Path.Combine(CommonHelper.GetExePath(), "imgs", "expression_" + p.Value + ".png"); ;
+                string imgpath = Path.Combine(CommonHelper.GetExePath(), "imgs", "expression_" + p.Value + ".png");
+
                 string imgstr = "<img class='wxfaceimg' src='file:///" + imgpath + "' />";
                 rawstr = rawstr.Replace(s, imgstr);
             }
