@@ -206,8 +206,7 @@ namespace wechatSaver
 
                 // UTF8Encoding(false) writes no byte order mark at the start of the saved
                 // page.
-                UTF8Encoding uTF8Encoding = new UTF8Encoding(false);
-                doc.Save(htmlpath, uTF8Encoding);
+                doc.Save(htmlpath, new UTF8Encoding(false));
             }
             else
             {
@@ -237,7 +236,7 @@ namespace wechatSaver
             #region "保存阅读点赞--------------"
             // These stay 0 unless the database lookup below fills them, and a read count of 0
             // means "not collected yet".
-            int readcount = 0, likecount = 0,oldreadcount=0,oldlikecount=0,commentcount=0;
+            int readcount = 0, likecount = 0,rewardcount=0,commentcount=0,oldlikecount=0;
             ReadCommentHelper readCommentHelper = null;
 
 
@@ -262,13 +261,13 @@ namespace wechatSaver
                 readCommentHelper.taskconfig = taskconfig;
                 //----检查是否已转换-------
                 LinqHelper linqHelper = new LinqHelper();
-                linqHelper.GetReadLikeByArt(ArtInstance, out readcount, out likecount,out commentcount, out oldreadcount, out oldlikecount);
+                linqHelper.GetReadLikeByArt(ArtInstance, out readcount, out likecount,out oldlikecount, out rewardcount, out commentcount);
                 //直接写回
                 if (readcount>0)
                 {
                     ArtInstance.readcount = readcount;
                     ArtInstance.likecount = likecount;
-                    ArtInstance.ext_int2 = commentcount;
+                    ArtInstance.ext_int2 = oldlikecount;
                     return "ok";
                 }
                 needsleep = true;
@@ -300,9 +299,7 @@ namespace wechatSaver
                 return "ok";
             }
             HtmlDocument doc = null;
-            var arturlcook = ArtInstance.arturl;
-            var k = taskconfig.cookie;
-            var htmltxtgj = CommonHelper.GetWXUrlTxt(arturlcook, k);
+            var htmltxtgj = CommonHelper.GetWXUrlTxt(ArtInstance.arturl, taskconfig.cookie);
             doc = new HtmlAgilityPack.HtmlDocument();
             doc.LoadHtml(htmltxtgj);
             var nodescripts = doc.DocumentNode.SelectNodes("//script");
@@ -327,7 +324,7 @@ namespace wechatSaver
                     var scripttxt = jscripttxt;
                     pubstampstr = CommonHelper.finditemfromscript_d(scripttxt, "d.publish_time", "");
                     pubdate = CommonHelper.filterScriptItem(pubstampstr);
-                    bizname = CommonHelper.finditemfromscript_d(scripttxt, "d.nickname", "").Replace(" ", "").Replace(" ", "").Trim();
+                    bizname = CommonHelper.finditemfromscript_d(scripttxt, "d.nickname", "").Replace(" ", "").Trim();
                     var siginfo = CommonHelper.finditemfromscript_d(scripttxt, "d.round_head_img", "");
                     string user_name = CommonHelper.finditemfromscript_d(scripttxt, "d.user_name", "");
                     var arttype = CommonHelper.finditemfromscript_d(scripttxt, "d._ori_article_type", "");
@@ -356,7 +353,7 @@ namespace wechatSaver
                         // characters.
                         pubdate = pubdate.Substring(0, 10);
                     }
-                    bizname = CommonHelper.finditemfromscript(scripttxt, "nickname", "", "\"").Replace(" ", "").Replace(" ", "").Trim();
+                    bizname = CommonHelper.finditemfromscript(scripttxt, "nickname", "", "\"").Replace(" ", "").Trim();
                     var headimgsrc = CommonHelper.finditemfromscript(scripttxt, "round_head_img", "", "\"");
                     var username = CommonHelper.finditemfromscript(scripttxt, "user_name", "", "\"");
 
@@ -419,8 +416,7 @@ namespace wechatSaver
                 imgHelper.ChangeImgSrc2(doc, picdir_inner, filename,true);
             }
 
-            UTF8Encoding uTF8Encoding = new UTF8Encoding(false);
-            doc.Save(htmlpath, uTF8Encoding);
+            doc.Save(htmlpath, new UTF8Encoding(false));
             //--更新状态-----
 
             LinqHelper linqHelper = new LinqHelper();
@@ -620,13 +616,13 @@ namespace wechatSaver
         {
             //修改Src    
             var allscripts = doc.DocumentNode.SelectNodes("//script");
-            foreach (var csstext in allscripts)
+            foreach (var scriptnode in allscripts)
             {
-                if (csstext.Attributes.Contains("src"))
+                if (scriptnode.Attributes.Contains("src"))
                 {
                     // External scripts are blanked rather than removed, so the offline page loads
                     // no remote code and the node structure stays intact.
-                    csstext.SetAttributeValue("src", "");
+                    scriptnode.SetAttributeValue("src", "");
                 }
 
             }
@@ -651,7 +647,6 @@ namespace wechatSaver
             string bizname,
             bool HtmlDecode = false)
         {
-            JsonHelper jsonHelper = new JsonHelper();
             var textstr = jsontxt;
             if (HtmlDecode)
             {
@@ -690,7 +685,7 @@ namespace wechatSaver
                     pages++;
                     var title = item["app_msg_ext_info"]["title"].ToString();
                     var pubstamp = item["comm_msg_info"]["datetime"].ToString();
-                    var pubdate = TimeHelper.ConvertStringToDateTime_fixwidth(pubstamp).ToString().Trim();
+                    var pubdate = TimeHelper.ConvertStringToDateTime_fixwidth(pubstamp).Trim();
                     var arturl = item["app_msg_ext_info"]["content_url"].ToString().Replace("\\/", "/");
                     // Links of 10 characters or fewer are treated as missing and skipped, along
                     // with duplicates already seen in this response.

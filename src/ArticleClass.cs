@@ -479,9 +479,7 @@ namespace wechatSaver
         ///无论何种方式搜出来的 我都用它来分析
         public static List<Article> GetArtFromPage(HtmlAgilityPack.HtmlDocument doc)
         {
-            // UTF-8 without BOM keeps the %ef%bb%bf prefix out of encoded strings.
-            UTF8Encoding utf8encoder = new UTF8Encoding(false); //使用utf8无BOM的编码方式获得字符串 不然有%ef%bb%bf
-                                                                  ////去除某些node
+            ////去除某些node
             foreach (var node in doc.DocumentNode.Descendants("script").ToArray())
             {
                 node.Remove();
@@ -506,12 +504,12 @@ namespace wechatSaver
             }
 
             //构造完整文章url列表
-            var aaa = doc.DocumentNode.Descendants("a");
+            var anchors = doc.DocumentNode.Descendants("a");
             StringBuilder sb_total = new StringBuilder();
             int linum = 0;
             List<Article> fromweb = new List<Article>();
             List<string> hasAdd = new List<string>();
-            foreach (var node in aaa)
+            foreach (var node in anchors)
             {
                 // linum counts every anchor, including skipped ones. The ids and pubdate values it
                 // produces are therefore increasing but can have gaps, such as 3, 7, 8.

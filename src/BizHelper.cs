@@ -54,7 +54,7 @@ namespace wechatSaver
             HtmlAgilityPack.HtmlNodeCollection nodes = doc1.DocumentNode.SelectNodes("//script");
             // issuccess is set only after __biz and idx have been read from msg_link. Without it,
             // the method returns null.
-            bool issuccess = false; ;
+            bool issuccess = false;
             foreach (var node in nodes)
             {
                 string nodetxt = node.InnerText;
@@ -62,18 +62,17 @@ namespace wechatSaver
                 // plain msg_link is read.
                 if (nodetxt.Contains("msg_link") && !nodetxt.Contains("g.msg_link"))
                 {
-                    string nodestr = nodetxt;
-                    bizurl = CommonHelper.finditemfromscript(nodestr, "msg_link", "", @"""");
-                    bizname = CommonHelper.finditemfromscript(nodestr, "nickname", "", @"""");  
+                    bizurl = CommonHelper.finditemfromscript(nodetxt, "msg_link", "", @"""");
+                    bizname = CommonHelper.finditemfromscript(nodetxt, "nickname", "", @"""");  
 
-                    headurl = CommonHelper.finditemfromscript(nodestr, "round_head_img", "", @"""");
-                    string userid = CommonHelper.finditemfromscript(nodestr, "user_name", "", @"""");
-                    string type = CommonHelper.finditemfromscript(nodestr, "_ori_article_type", "", @"""");
-                    string ctstamp = CommonHelper.finditemfromscript(nodestr, "ct", "", @"""");
+                    headurl = CommonHelper.finditemfromscript(nodetxt, "round_head_img", "", @"""");
+                    string userid = CommonHelper.finditemfromscript(nodetxt, "user_name", "", @"""");
+                    string type = CommonHelper.finditemfromscript(nodetxt, "_ori_article_type", "", @"""");
+                    string ctstamp = CommonHelper.finditemfromscript(nodetxt, "ct", "", @"""");
 
-                    string first_title = CommonHelper.finditemfromscript(nodestr, "msg_title", "", @"""");
-                    string first_desc = CommonHelper.finditemfromscript(nodestr, "msg_desc", "", @"""");
-                    string first_cover = CommonHelper.finditemfromscript(nodestr, "msg_cdn_url", "", @"""");
+                    string first_title = CommonHelper.finditemfromscript(nodetxt, "msg_title", "", @"""");
+                    string first_desc = CommonHelper.finditemfromscript(nodetxt, "msg_desc", "", @"""");
+                    string first_cover = CommonHelper.finditemfromscript(nodetxt, "msg_cdn_url", "", @"""");
 
 
                     Dictionary<string, string> kvs = JsonHelper.GenDicFromUrl(bizurl);
@@ -94,12 +93,12 @@ namespace wechatSaver
 
             // If the profile block is absent, SelectSingleNode returns null and reading InnerText
             // throws.
-            string biztmpid = doc1.DocumentNode.SelectSingleNode("//*[@id='js_profile_qrcode']/div/p[1]/span").InnerText;
+            string bizid = doc1.DocumentNode.SelectSingleNode("//*[@id='js_profile_qrcode']/div/p[1]/span").InnerText;
             string bizdescription = doc1.DocumentNode.SelectSingleNode("//*[@id='js_profile_qrcode']/div/p[2]/span").InnerText;
 
             // The span text goes into the bizID slot and the literal "tmpid" into biztmpid.
             // msg_link is kept as onearturl.
-            return new BizInfo("0", biz, bizname, biztmpid, "tmpid", bizdescription, 0, headurl, "showinfourl", null, "", "", bizurl);
+            return new BizInfo("0", biz, bizname, bizid, "tmpid", bizdescription, 0, headurl, "showinfourl", null, "", "", bizurl);
         }
 
     }

@@ -18,8 +18,8 @@ namespace wechatSaver
         int lastFetchAllStamp = 0;
         public Func<string, string> CloseCB;
         BizInfo searchedBizInfo = null;
-        int lastFetchSatmp = 0;
-        ConcurrentQueue<Article> waiDownQueue = new ConcurrentQueue<Article>();
+        int lastFetchStamp = 0;
+        ConcurrentQueue<Article> waitDownQueue = new ConcurrentQueue<Article>();
         List<Article> oldArtlist = null;
         DataTable dt;
         Action<string, bool> updateUIHandler;
@@ -45,15 +45,15 @@ namespace wechatSaver
         /// parts that concatenate to the same string count as one. pubdate_idx and savetitle are
         /// filled on every new article, duplicates included.
         /// </summary>
-        List<Article> Merge2Artlist(List<Article> newartlist, List<Article> oldarlist)
+        List<Article> Merge2Artlist(List<Article> newartlist, List<Article> oldartlist)
         {
             List<Article> retList = new List<Article>();
             List<string> keyList = new List<string>();
 
-            if (oldarlist != null)
+            if (oldartlist != null)
             {
-                retList.AddRange(oldarlist);
-                foreach (Article art in oldarlist)
+                retList.AddRange(oldartlist);
+                foreach (Article art in oldartlist)
                 {
                     string key = art.biz + art.pubdate + art.artidx;
                     keyList.Add(key);
@@ -87,7 +87,7 @@ namespace wechatSaver
             }
             if(refreshall==true)
             {
-                lastFetchSatmp = 0;
+                lastFetchStamp = 0;
                 lastFetchAllStamp = TimeHelper.GetNowStampInt();
             }
             else
@@ -97,7 +97,7 @@ namespace wechatSaver
                 if(TimeHelper.GetNowStampInt()-lastFetchAllStamp>1800)
                 {
                     //半小时全部刷新一次
-                    lastFetchSatmp = 0;
+                    lastFetchStamp = 0;
                     lastFetchAllStamp = TimeHelper.GetNowStampInt();
                 }
             }
@@ -105,12 +105,11 @@ namespace wechatSaver
             Dictionary<string,string> postDic = new Dictionary<string, string>();
             postDic["type"] = "monitorart";
             postDic["arg"] = "update";
-            postDic["startstamp"] = lastFetchSatmp.ToString();
+            postDic["startstamp"] = lastFetchStamp.ToString();
             // The stamp is taken before the request and stored at once, so a failed or empty
             // request still moves the window forward, and articles in that gap come back only on
             // the next full fetch.
-            int newStamp = CommonHelper.GetNowStamp();
-            lastFetchSatmp = newStamp;
+            lastFetchStamp = CommonHelper.GetNowStamp();
             retItem retitem;
             try
             {
@@ -210,11 +209,10 @@ namespace wechatSaver
             if (bizlist == null) return;
             foreach(BizInfo bizinfo in bizlist)
             {
-                DuiControlCollection ctrls = lsb_bizlist.Items;
                 var lab = new DSkin.DirectUI.DuiLabel();
                 lab.Text = bizinfo.bizname;
                 lab.Tag = bizinfo;
-                ctrls.Add(lab);
+                lsb_bizlist.Items.Add(lab);
             }
         }
         /// <summary>
@@ -227,7 +225,7 @@ namespace wechatSaver
             artlist.Sort();
             foreach (Article art in artlist)
             {
-                waiDownQueue.Enqueue(art);
+                waitDownQueue.Enqueue(art);
             }
             dt = new DataTable();
             dt.Columns.Add("artbiz", typeof(string));
@@ -294,7 +292,7 @@ namespace wechatSaver
             while(true)
             {
                 Article onArt;
-                waiDownQueue.TryDequeue(out onArt);
+                waitDownQueue.TryDequeue(out onArt);
                 if (onArt == null) break;
                 try
                 {
@@ -466,15 +464,14 @@ namespace wechatSaver
                 // A failed download leaves the picture box empty.
                 if (imh.DownImg(searchedBizInfo.headurl, facepngFile, null, "") == "ok")
                 {
-                    Image img = Image.FromFile(facepngFile);
-                    pb_face.Image = img;
+                    pb_face.Image = Image.FromFile(facepngFile);
                 }
             }
             dSkinPanel1.Visible = true;
         }
 
         /// <summary>
-        /// lastFetchSatmp is zeroed so the next tick requests the full list, which includes the
+        /// lastFetchStamp is zeroed so the next tick requests the full list, which includes the
         /// newly added account.
         /// </summary>
         private void btn_addmonitorbiz_Click(object sender, EventArgs e)
@@ -482,7 +479,7 @@ namespace wechatSaver
             if (searchedBizInfo == null) return;
             AddMonitor(searchedBizInfo.biz, searchedBizInfo.bizname, searchedBizInfo.onearturl);
             timer1.Enabled = false;
-            lastFetchSatmp = 0;
+            lastFetchStamp = 0;
             timer1.Enabled = true;
         }
 
@@ -547,10 +544,9 @@ namespace wechatSaver
             }
 
             BizInfo biz = (BizInfo)((DuiLabel)lsb_bizlist.SelectedItem).Tag;
-            string biz1 = biz.biz;
             Dictionary<string, string> postDic = new Dictionary<string, string>();
             postDic["type"] = "delmonitorbiz";
-            postDic["biz"] = biz1;
+            postDic["biz"] = biz.biz;
             retItem retitem;
             try
             {

@@ -218,12 +218,12 @@ namespace wechatSaver
                     artDict["commentid"] = "";
                     // The raw value can be a JS fallback expression such as "'123' || ''". Only
                     // the first "||" operand is kept, with its quotes stripped.
-                    string artinnertxt2234 = CommonHelper.finditemfromscript_window(targettxt, "d.comment_id");
-                    string[] splitor3453452 = { "||" };
-                    string[] commentstr3453452 = artinnertxt2234.Split(splitor3453452, StringSplitOptions.RemoveEmptyEntries);
-                    if (commentstr3453452.Length > 0)
+                    string rawvalue = CommonHelper.finditemfromscript_window(targettxt, "d.comment_id");
+                    string[] orsplitor = { "||" };
+                    string[] operands = rawvalue.Split(orsplitor, StringSplitOptions.RemoveEmptyEntries);
+                    if (operands.Length > 0)
                     {
-                        string cm = commentstr3453452[0].Replace("'", "").Replace("\"", "").Trim();
+                        string cm = operands[0].Replace("'", "").Replace("\"", "").Trim();
                         if (cm.Length > 0)
                         {
                             commentid = cm;
@@ -245,12 +245,12 @@ namespace wechatSaver
                     //appmsgid的元素寄生于window.msg_link之上，且全部window.msg_link版本都是_g/_s等变量开头
                     //仅赋值未跳出是因为不一定都伪静态页面，有内嵌页面
                     targettxt = artinnertxt;
-                    string artinnertxt2234 = CommonHelper.finditemfromscript_window(targettxt, "_g.appmsgid");
-                    string[] splitor3453452 = { "||" };
-                    string[] commentstr3453452 = artinnertxt2234.Split(splitor3453452, StringSplitOptions.RemoveEmptyEntries);
-                    if (commentstr3453452.Length > 0)
+                    string rawvalue = CommonHelper.finditemfromscript_window(targettxt, "_g.appmsgid");
+                    string[] orsplitor = { "||" };
+                    string[] operands = rawvalue.Split(orsplitor, StringSplitOptions.RemoveEmptyEntries);
+                    if (operands.Length > 0)
                     {
-                        string cm = commentstr3453452[0].Replace("'", "").Replace("\"", "").Trim();
+                        string cm = operands[0].Replace("'", "").Replace("\"", "").Trim();
                         if (cm.Length > 0)
                         {
                             // The appmsgid value is written into the commentid field too. The
@@ -277,12 +277,12 @@ namespace wechatSaver
                     
                     targettxt = artinnertxt;
 
-                    string artinnertxt2234 = CommonHelper.finditemfromscript_window(targettxt, "window.appmsgid");
-                    string[] splitor3453452 = { "||" };
-                    string[] commentstr3453452 = artinnertxt2234.Split(splitor3453452, StringSplitOptions.RemoveEmptyEntries);
-                    if (commentstr3453452.Length > 0)
+                    string rawvalue = CommonHelper.finditemfromscript_window(targettxt, "window.appmsgid");
+                    string[] orsplitor = { "||" };
+                    string[] operands = rawvalue.Split(orsplitor, StringSplitOptions.RemoveEmptyEntries);
+                    if (operands.Length > 0)
                     {
-                        string cm = commentstr3453452[0].Replace("'", "").Replace("\"", "").Trim();
+                        string cm = operands[0].Replace("'", "").Replace("\"", "").Trim();
                         if (cm.Length > 0)
                         {
                             commentid = cm;
@@ -362,7 +362,6 @@ namespace wechatSaver
         {
             List<string> lines = new List<string>();
             Dictionary<string, string> cookieDict = new Dictionary<string, string>();
-            string[] splitor = { ":" };
             bool hasGetFiddlerurl = false;
             using (StreamReader reader = new StreamReader(cookiepath))
             {
@@ -613,7 +612,7 @@ namespace wechatSaver
                 
                 return "break";
             }
-            if (((JObject)jo)["base_resp"] != null && ((JObject)jo)["base_resp"]["errmsg"] != null && ((JObject)jo)["base_resp"]["errmsg"].ToString() != "ok")
+            if (jo["base_resp"] != null && jo["base_resp"]["errmsg"] != null && jo["base_resp"]["errmsg"].ToString() != "ok")
             {
                 
                 return "break";
@@ -781,7 +780,7 @@ namespace wechatSaver
             try
             {
                 JObject jo = (JObject)JsonConvert.DeserializeObject(commentstr);
-                if (((JObject)jo)["base_resp"] != null && ((JObject)jo)["base_resp"]["errmsg"] != null && ((JObject)jo)["base_resp"]["errmsg"].ToString() != "ok")
+                if (jo["base_resp"] != null && jo["base_resp"]["errmsg"] != null && jo["base_resp"]["errmsg"].ToString() != "ok")
                 {
                     return "break";
                 }
@@ -843,7 +842,7 @@ namespace wechatSaver
                         {
                             string subcontent = itemsub["content"].ToString();
                             string subcreatetime = itemsub["create_time"].ToString();
-                            string openiod = itemsub["openid"].ToString();
+                            string openid = itemsub["openid"].ToString();
                             int sublikenum = 0;
                             if (itemsub["reply_like_num"] != null)
                             {
@@ -852,7 +851,7 @@ namespace wechatSaver
                             string subnickname = "作者";
                             // A reply with an openid longer than 3 characters is labelled with the
                             // parent comment's nickname. Any other reply is labelled "作者".
-                            if (openiod.Length > 3)
+                            if (openid.Length > 3)
                             {
                                 subnickname = nickname;
                             }
@@ -973,8 +972,7 @@ namespace wechatSaver
             sb.Append(" 赞 " + oldlikenum);
             sb.Append("     在看 "+likenum);
             sb.Append("</div></div>");
-            string v= sb.ToString();
-            return v;
+            return sb.ToString();
         }
 
         public static string GetReadLikeHtml(int readnum, int likenum, int oldlikenum, int liketype = 1)
@@ -989,8 +987,6 @@ namespace wechatSaver
         /// </summary>
         public static List<Article> GetArtListFromJsonTxt(string jsontxt,string biz, string bizname, bool HtmlDecode=false)
         {
-            JsonHelper json = new JsonHelper();
-
             // The text is always HTML-decoded once, and the HtmlDecode flag decodes it a second
             // time, for doubly encoded text.
             string jsontxt2 = Utility.HTMLDeCode(jsontxt);

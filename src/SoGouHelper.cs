@@ -77,7 +77,6 @@ namespace wechatSaver
                 artHelper.ArtInstance = art;
                 artHelper.MainSave2();
 
-
                 nowArt = nowArt + 1;
                 // This divides by the list length only when the loop has at least one item, so an
                 // empty list reports nothing and never divides by zero. For example, the third of

@@ -266,7 +266,6 @@ namespace wechatSaver
             {
                 string s = "[" + p.Key + "]";
                 string imgpath = Path.Combine(CommonHelper.GetExePath(), "imgs", "expression_" + p.Value + ".png");
-
                 string imgstr = "<img class='wxfaceimg' src='file:///" + imgpath + "' />";
                 rawstr = rawstr.Replace(s, imgstr);
             }

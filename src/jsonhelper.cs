@@ -116,7 +116,6 @@ namespace wechatSaver
         /// </summary>
         public static List<Article> GetArtListFromJsonTxt(string jsontxt,string biz,string bizname,bool HtmlDecode=false)
         {
-            JsonHelper jsonHelper = new JsonHelper();
             string json = jsontxt;
             if(HtmlDecode)
             {
