@@ -84,9 +84,8 @@ namespace wechatSaver
                     }
                 }
             }
-            var dict2 = dict;
             List<RecWithValue> RecList = new List<RecWithValue>();
-            foreach (var item in dict2)
+            foreach (var item in dict)
             {
                 RecList.Add(new RecWithValue(item.Key, item.Value));
             }
@@ -140,9 +139,7 @@ namespace wechatSaver
         /// </summary>
         public static int GetMainContentWordCount(string puretxt)
         {
-            string pureTxt = puretxt;
-            pureTxt = pureTxt.Replace(" ", "").Replace("　", "");
-            return pureTxt.Length;
+            return puretxt.Replace(" ", "").Replace("　", "").Length;
         }
 
 
@@ -163,9 +160,8 @@ namespace wechatSaver
             List<Article> artList = AnalyseHelper.analyseArtList;
             int totalCount = artList.Count;
             int processCount = 0;
-            Dictionary<string, int> totalDict = new Dictionary<string, int>();
-            Dictionary<string, int> totalDict2 = new Dictionary<string, int>();
-            Dictionary<string, int> totalDict3 = new Dictionary<string, int>();
+            Dictionary<string, int> docFreqDict = new Dictionary<string, int>();
+            Dictionary<string, int> termFreqDict = new Dictionary<string, int>();
             AnalyseHelper.InverseDict = new Dictionary<string, List<ArtForAnalyse>>();
 
             foreach (var art in artList)
@@ -193,26 +189,26 @@ namespace wechatSaver
                     foreach (var item in wordList)
                     {
                         //做总表
-                        if (totalDict3.ContainsKey(item.name))
+                        if (termFreqDict.ContainsKey(item.name))
                         {
-                            // totalDict3 sums a word's occurrences over all articles, which is its
+                            // termFreqDict sums a word's occurrences over all articles, which is its
                             // term frequency.
-                            totalDict3[item.name] += item.val;
+                            termFreqDict[item.name] += item.val;
                         }
                         else
                         {
-                            totalDict3[item.name] = item.val;
+                            termFreqDict[item.name] = item.val;
                         }
-                        if (totalDict2.ContainsKey(item.name))
+                        if (docFreqDict.ContainsKey(item.name))
                         {
-                            // totalDict2 adds one per article containing the word, which is its
+                            // docFreqDict adds one per article containing the word, which is its
                             // document frequency, because each word appears only once per article
                             // list.
-                            totalDict2[item.name] += 1;
+                            docFreqDict[item.name] += 1;
                         }
                         else
                         {
-                            totalDict2[item.name] = 1;
+                            docFreqDict[item.name] = 1;
                         }
                         if (InverseDict.ContainsKey(item.name))
                         {
@@ -238,15 +234,15 @@ namespace wechatSaver
             }
             //计算tf-idf
             Dictionary<string, double> TFIDFdict = new Dictionary<string, double>();
-            foreach (var item in totalDict2)
+            foreach (var item in docFreqDict)
             {
-                int count3 = totalDict3[item.Key];
-                int count2 = (int)item.Value;
+                int termFreq = termFreqDict[item.Key];
+                int docFreq = item.Value;
                 // IDF = log10(N/(df+1)) with N counting every article, skipped ones too; N=100,
                 // df=9 gives 1, and a word in N-1 or more articles scores 0 or below.
-                double IDFval = Math.Log((double)totalCount / (double)(count2 + 1), 10);
+                double IDFval = Math.Log((double)totalCount / (double)(docFreq + 1), 10);
                 // TF-IDF = total occurrences × IDF, so with tf 30 and IDF 1 the score is 30.
-                double TFIDFval = count3 * IDFval;
+                double TFIDFval = termFreq * IDFval;
                 TFIDFdict[item.Key] = TFIDFval;
             }
             OrderedTFIDFdict =
@@ -398,7 +394,7 @@ namespace wechatSaver
         }
 
 
-        private List<string> pubdataList = new List<string>();
+        private List<string> pubdateList = new List<string>();
         private Dictionary<string, int> IndexCountDict = new Dictionary<string, int>();
         private Dictionary<string, int> ReadDict = new Dictionary<string, int>();
         private Dictionary<string, int> LikeDict = new Dictionary<string, int>();
@@ -437,7 +433,7 @@ namespace wechatSaver
             sb.AppendLine("最近一篇:" + lastArt.pubdate);
             sb.AppendLine("时间跨度:" + fenzitianshu.ToString() + "天");
 
-            pubdataList = new List<string>();
+            pubdateList = new List<string>();
             IndexCountDict = new Dictionary<string, int>();
             ReadDict = new Dictionary<string, int>();
             LikeDict = new Dictionary<string, int>();
@@ -459,9 +455,9 @@ namespace wechatSaver
                 // per-day, per-position and total figures.
                 if (art.delflag == null || art.delflag == "1")
                 {
-                    if (!pubdataList.Contains(art.pubdate))
+                    if (!pubdateList.Contains(art.pubdate))
                     {
-                        pubdataList.Add(art.pubdate);
+                        pubdateList.Add(art.pubdate);
                     }
                     if (art.artidx != null && art.artidx.Length != 0)
                     {
@@ -476,15 +472,15 @@ namespace wechatSaver
 
                     }
                     //总计
-                    totalWords += art.countofwords; ;
+                    totalWords += art.countofwords;
                     totalImgs += art.countofimages;
-                    totalReads += art.readcount; ;
+                    totalReads += art.readcount;
                     totalLike += art.likecount;
                     totalReward += art.rewardcount;
                     totalComment += art.commentcount;
                 }
             }
-            sb.AppendLine("实际发文天数:" + pubdataList.Count);
+            sb.AppendLine("实际发文天数:" + pubdateList.Count);
             // These type counts and the total include deleted articles, unlike the sums above.
             int tuwenCount = (from p in artList
                               where (p.arttype == "49")
@@ -543,7 +539,7 @@ namespace wechatSaver
             int item_num = 0;
             string item_name;
             int total_count = analyseArtList.Count;
-            int pubdays = this.pubdataList.Count;
+            int pubdays = this.pubdateList.Count;
             //文章数，文字数，图片数，阅读数，点赞数,赞赏数，留言数
 
             for (int i = 0; i < 7; i++)

@@ -194,7 +194,7 @@ namespace wechatSaver
                                 firstflag = false;
                                 headerSheet.Cells[excelRow, 1].Value = artRow;
                                 headerSheet.Cells[excelRow, 2].Value = art.title;
-                                headerSheet.Cells[excelRow, 3].Value = TimeHelper.ConvertStringToDateTime_human(art.pubstamp.ToString());
+                                headerSheet.Cells[excelRow, 3].Value = TimeHelper.ConvertStringToDateTime_human(art.pubstamp);
                                 headerSheet.Cells[excelRow, 4].Value = art.arturl.Replace("&amp;", "&");
                             }
                             headerSheet.Cells[excelRow, 5].Value = idx;
@@ -202,7 +202,7 @@ namespace wechatSaver
                             headerSheet.Cells[excelRow, 7].Value = item.nickname;
                             headerSheet.Cells[excelRow, 8].Value = item.content;
                             headerSheet.Cells[excelRow, 9].Value = item.likenum;
-                            headerSheet.Cells[excelRow, 10].Value = TimeHelper.ConvertStringToDateTime_human(item.createtime.ToString());
+                            headerSheet.Cells[excelRow, 10].Value = TimeHelper.ConvertStringToDateTime_human(item.createtime);
                             if (item.replycommentList !=null && item.replycommentList.Count > 0)
                             {
                                 foreach (var subitem in item.replycommentList)
@@ -212,7 +212,7 @@ namespace wechatSaver
                                     headerSheet.Cells[excelRow, 7].Value = subitem.nickname;
                                     headerSheet.Cells[excelRow, 8].Value = subitem.content;
                                     headerSheet.Cells[excelRow, 9].Value = subitem.likenum;
-                                    headerSheet.Cells[excelRow, 10].Value = TimeHelper.ConvertStringToDateTime_human(subitem.createtime.ToString());
+                                    headerSheet.Cells[excelRow, 10].Value = TimeHelper.ConvertStringToDateTime_human(subitem.createtime);
                                 }
                             }
                             
@@ -221,8 +221,7 @@ namespace wechatSaver
                         //给双数行添加灰色
                         if (artRow % 2 == 0)
                         {
-                            var endline = excelRow;
-                            using (ExcelRange r = headerSheet.Cells[grayColorRow, 1, endline, 10])
+                            using (ExcelRange r = headerSheet.Cells[grayColorRow, 1, excelRow, 10])
                             {
                                 r.Style.Fill.PatternType = ExcelFillStyle.Solid;//填充
                                 System.Drawing.Color colFromHex = System.Drawing.Color.FromArgb(226, 226, 226);

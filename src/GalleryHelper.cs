@@ -73,33 +73,33 @@ namespace wechatSaver
                     string desc = "";
                     string start = "window.picture_page_info_list";
                     string end = ".slice(0, 20)";
-                    string[] d1 = new string[] { "\n" };
-                    List<string> list1 = new List<string>();
+                    string[] linesplitor = new string[] { "\n" };
+                    List<string> imglist = new List<string>();
                     int idxstart = txt.IndexOf(start);
                     if (idxstart != -1)
                     {
                         int idxend = txt.IndexOf(end, idxstart);
                         if(idxend != -1)
                         {
-                            foreach (var item2 in txt.Substring(idxstart, idxend - idxstart).Split(d1, StringSplitOptions.RemoveEmptyEntries))
+                            foreach (var item2 in txt.Substring(idxstart, idxend - idxstart).Split(linesplitor, StringSplitOptions.RemoveEmptyEntries))
                             {
                                 string s = item2.Trim();
                                 if (CheckAdd(s))
                                 {
-                                    list1.Add(s.Replace("cdn_url:", "").Replace("'", "").Replace(",", "").Trim());
+                                    imglist.Add(s.Replace("cdn_url:", "").Replace("'", "").Replace(",", "").Trim());
                                 }
                             }
 
                             //for desc
-                            foreach (var item2 in txt.Substring(idxend).Split(d1, StringSplitOptions.RemoveEmptyEntries))
+                            foreach (var item2 in txt.Substring(idxend).Split(linesplitor, StringSplitOptions.RemoveEmptyEntries))
                             {
                                 string s = item2.Trim();
                                 if(s.Contains("window.desc"))
                                 {
-                                    string d2 = "window.desc = \"";
-                                    int d2_len = d2.Length;
-                                    int d2_idx = s.IndexOf(".replace(");
-                                    desc = WebUtility.HtmlDecode(ConvertHexToString2(s.Substring(d2_len, d2_idx - d2_len - 1)));
+                                    string descprefix = "window.desc = \"";
+                                    int descprefixlen = descprefix.Length;
+                                    int replaceidx = s.IndexOf(".replace(");
+                                    desc = WebUtility.HtmlDecode(ConvertHexToString2(s.Substring(descprefixlen, replaceidx - descprefixlen - 1)));
                                     //处理换行
                                     desc = desc.Replace("\n", "<br>").Replace("\r", "");
                                 }
@@ -107,7 +107,7 @@ namespace wechatSaver
                         }
                     }
                     
-                    return new GalleryInfo(list1,desc);
+                    return new GalleryInfo(imglist,desc);
                 }
             }
             return null;

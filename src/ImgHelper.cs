@@ -26,7 +26,6 @@ namespace wechatSaver
             HtmlNodeCollection nodeCol = doc.DocumentNode.SelectNodes("//img");
             if (nodeCol == null)
                 return "none";
-            StringBuilder sbb = new StringBuilder();
             int idx = 0;
             int imgTotal = nodeCol.Count;
             foreach (HtmlNode node in nodeCol)
@@ -35,12 +34,10 @@ namespace wechatSaver
                 string downurl = "";
                 if (node.Attributes.Contains("data-src"))
                 {
-                    sbb.Append(node.Attributes["data-src"].Value);
                     downurl = node.Attributes["data-src"].Value;
                 }
                 else if (node.Attributes.Contains("src"))
                 {
-                    sbb.Append(node.Attributes["src"].Value);
                     downurl = node.Attributes["src"].Value;
                 }
                 if (downurl.Length < 5)
@@ -60,8 +57,8 @@ namespace wechatSaver
                         continue;
                     }
                 }
-                string type1 = GetImgtype(node);
-                string imgname = ArtInstance.pubdate_idx + "_" + idx.ToString() + "." + type1;
+                string imgtype = GetImgtype(node);
+                string imgname = ArtInstance.pubdate_idx + "_" + idx.ToString() + "." + imgtype;
                 string savepath = Path.Combine(saveImgPath, imgname);
                 
                 node.SetAttributeValue("src", "images/" + imgname);
@@ -121,7 +118,6 @@ namespace wechatSaver
             HtmlNodeCollection nodeCol = doc.DocumentNode.SelectNodes("//img");
             if (nodeCol == null)
                 return "none";
-            StringBuilder sbb = new StringBuilder();
             int idx = 0;
             int imgTotal = nodeCol.Count;
             foreach (HtmlNode node in nodeCol)
@@ -130,12 +126,10 @@ namespace wechatSaver
                 string downurl = "";
                 if (node.Attributes.Contains("data-src"))
                 {
-                    sbb.Append(node.Attributes["data-src"].Value);
                     downurl = node.Attributes["data-src"].Value;
                 }
                 else if (node.Attributes.Contains("src"))
                 {
-                    sbb.Append(node.Attributes["src"].Value);
                     downurl = node.Attributes["src"].Value;
                 }
                 if (downurl.Length < 5)
@@ -151,8 +145,8 @@ namespace wechatSaver
                         continue;
                     }
                 }
-                string type1 = GetImgtype(node);
-                string imgname = imgnamePre + "_" + idx.ToString() + "." + type1;
+                string imgtype = GetImgtype(node);
+                string imgname = imgnamePre + "_" + idx.ToString() + "." + imgtype;
                 string savepath = Path.Combine(saveimgPath, imgname);
 
                 node.SetAttributeValue("src", "images/" + imgname);
@@ -209,12 +203,12 @@ namespace wechatSaver
                     stream = whole;
                     bufferlen = (int)whole.Length;
                 }
-                int bufferlen2 = bufferlen;
+                int totallen = bufferlen;
                 byte[] buffer = new byte[bufferlen];
                 int idx = 0;
                 int count = 0;
-                int precent = 0;
-                int oldprecent = 0;
+                int percent = 0;
+                int oldpercent = 0;
                 do
                 {
                     count = stream.Read(buffer, idx, bufferlen);
@@ -225,11 +219,11 @@ namespace wechatSaver
                     //如果有report则回报进度
                     if (bg != null)
                     {
-                        precent = ((int)idx * 100) / bufferlen2;
-                        if (precent > oldprecent)
+                        percent = (idx * 100) / totallen;
+                        if (percent > oldpercent)
                         {
-                            bg.ReportProgress(precent, extinfo);
-                            oldprecent = precent;
+                            bg.ReportProgress(percent, extinfo);
+                            oldpercent = percent;
                         }
                     }
 

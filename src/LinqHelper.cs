@@ -199,10 +199,10 @@ namespace wechatSaver
         {
             // status is bound as a parameter after trimming, and artid is a long formatted into
             // the statement text.
-            string mark = "update  SGArticles set status=@status where ID=" + artid;//插入字段
+            string sql = "update  SGArticles set status=@status where ID=" + artid;//插入字段
             using SQLiteConnection conn = new SQLiteConnection(ConnectionString);
             conn.Open();
-            using SQLiteCommand command = new SQLiteCommand(mark, conn);
+            using SQLiteCommand command = new SQLiteCommand(sql, conn);
             command.Parameters.AddWithValue("@status", status.Trim());
             int effectrow = command.ExecuteNonQuery();
             command.Dispose();
@@ -239,16 +239,15 @@ namespace wechatSaver
         // get article tag list
         public string GetArtTagListByArt( Article art )
         {
-            var finger = art.Getfinger();
             using (var db = SQLiteTools.CreateDataConnection(ConnectionString))
             {
 
-                // Lookup uses art.finger as given. The locally computed finger is not part of the
-                // query. When no row matches, or the tag list is NULL, null is returned.
-                var commstr = db.GetTable<Article>().Where(a => a.finger == art.finger).Select(a => a.taglist).FirstOrDefault();
-                if (commstr != null)
+                // Lookup uses art.finger as given. When no row matches, or the tag list is NULL,
+                // null is returned.
+                var taglist = db.GetTable<Article>().Where(a => a.finger == art.finger).Select(a => a.taglist).FirstOrDefault();
+                if (taglist != null)
                 {
-                    return commstr;
+                    return taglist;
                 }
 
             }
@@ -317,7 +316,6 @@ namespace wechatSaver
         // get article commnet by access 
         public string GetCommentByArt(Article art)
         {
-            var finger = art.Getfinger();
             using (var db = SQLiteTools.CreateDataConnection(ConnectionString))
             {
                    
@@ -368,10 +366,10 @@ namespace wechatSaver
         public Article GetArtById(string artid)
         {
             // ID is bound as a parameter, so artid is passed as text to SQLite.
-            string mark = "select * from Articles where ID=@id";
+            string sql = "select * from Articles where ID=@id";
             using SQLiteConnection conn = new SQLiteConnection(ConnectionString);
             conn.Open();
-            using SQLiteCommand command = new SQLiteCommand(mark, conn);
+            using SQLiteCommand command = new SQLiteCommand(sql, conn);
             command.Parameters.AddWithValue("@id", artid);
             using SQLiteDataReader dataReader = command.ExecuteReader();
             Article onearticle = null;
@@ -560,10 +558,10 @@ namespace wechatSaver
         {
             // The number is trimmed and bound as a parameter. Rows come back ordered by Pubstamp
             // ascending.
-            string mark = "select * from SGArticles where SogouNum=@sogounum order by Pubstamp ";
+            string sql = "select * from SGArticles where SogouNum=@sogounum order by Pubstamp ";
             using SQLiteConnection conn = new SQLiteConnection(ConnectionString);
             conn.Open();
-            using SQLiteCommand command = new SQLiteCommand(mark, conn);
+            using SQLiteCommand command = new SQLiteCommand(sql, conn);
             command.Parameters.AddWithValue("@sogounum", SoGounum .Trim());
             using SQLiteDataReader dataReader = command.ExecuteReader();
             List<SGArticle> onebizartList = new List<SGArticle>();

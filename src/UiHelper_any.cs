@@ -31,14 +31,14 @@ namespace wechatSaver
             dt.Columns.Add("open", typeof(string));
       
 
-            int allcount = 0;
+            int rowno = 0;
             foreach (var item in artlist)
             {
-                allcount++;
+                rowno++;
                 var art = item.art;
                 // pubdate must have at least 8 characters or Substring throws. Only the first 8
                 // are shown.
-                dt.Rows.Add(new object[] { allcount, art.id, art.title,  art.pubdate.Substring(0, 8), 
+                dt.Rows.Add(new object[] { rowno, art.id, art.title,  art.pubdate.Substring(0, 8), 
                     item.count,
                     art.readcount, art.likecount, art.arturl, "打开" });
             }

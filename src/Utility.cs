@@ -81,8 +81,8 @@ namespace wechatSaver
             {
                 return "";
             }
-            string[] re2 = { "?", "|", "｜", ":", "\\", " ", "\u00A0", "\u200B\u200B", "/", "<", ">", "【", "】", "•", "*", "ღ", "&quot;" };
-            foreach (string r in re2)
+            string[] unsafechars = { "?", "|", "｜", ":", "\\", " ", "\u00A0", "\u200B\u200B", "/", "<", ">", "【", "】", "•", "*", "ღ", "&quot;" };
+            foreach (string r in unsafechars)
                 title = title.Replace(r, "_");
 
             return title;
@@ -139,22 +139,22 @@ namespace wechatSaver
         /// </summary>
         private static void DelDivbyid(HtmlAgilityPack.HtmlDocument doc, string divid)
         {
-                    string xpath2 = "//*[@id='" + divid + "']";
-                    var delnode3 = doc.DocumentNode.SelectSingleNode(xpath2);
-                    if (delnode3 != null)
+                    string xpath = "//*[@id='" + divid + "']";
+                    var delnode = doc.DocumentNode.SelectSingleNode(xpath);
+                    if (delnode != null)
                     {
-                        delnode3.RemoveAll();
+                        delnode.RemoveAll();
                     }
         }
         private static void DelDivbyclass(HtmlAgilityPack.HtmlDocument doc, string divClass)
         {
             // @class must equal the whole attribute value exactly, including order and spacing of
             // class names.
-            string xpath2 = "//*[@class='" + divClass + "']";
-            var delnode3 = doc.DocumentNode.SelectSingleNode(xpath2);
-            if (delnode3 != null)
+            string xpath = "//*[@class='" + divClass + "']";
+            var delnode = doc.DocumentNode.SelectSingleNode(xpath);
+            if (delnode != null)
             {
-                delnode3.RemoveAll();
+                delnode.RemoveAll();
             }
         }
 
@@ -180,12 +180,12 @@ namespace wechatSaver
             //remove styleS
             foreach (var script in doc.DocumentNode.Descendants("script").ToArray())
                 script.Remove();
-            foreach (var script in doc.DocumentNode.Descendants("style").ToArray())
-                script.Remove();
-            foreach (var script in doc.DocumentNode.Descendants("link").ToArray())
-                script.Remove();
-            foreach (var script in doc.DocumentNode.Descendants("img").ToArray())
-                script.Remove();
+            foreach (var node in doc.DocumentNode.Descendants("style").ToArray())
+                node.Remove();
+            foreach (var node in doc.DocumentNode.Descendants("link").ToArray())
+                node.Remove();
+            foreach (var node in doc.DocumentNode.Descendants("img").ToArray())
+                node.Remove();
             
 
 
