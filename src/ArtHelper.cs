@@ -843,13 +843,13 @@ namespace wechatSaver
             if (taskconfig.startDate.Length > 0 && taskconfig.endDate.Length > 0)
             {
                 var startdatestr = taskconfig.startDate;
-                var enddatetr = taskconfig.endDate;
+                var enddatestr = taskconfig.endDate;
                 // These placeholder articles exist only so that the Article comparison operators
                 // can bound the range. Only their pubdate is set to a meaningful value.
                 Article startart = new Article("1", "11", "2", "3", "4", "5", "6", "7", "");
                 Article endart = new Article("1", "2", "3", "4", "5", "6", "7", "8", "");
                 startart.pubdate = startdatestr;
-                endart.pubdate = enddatetr;
+                endart.pubdate = enddatestr;
                 foreach (var item in taskconfig.ArticleListOriginal)
                 {
                     if (item >= startart && item <= endart)

@@ -333,7 +333,7 @@ namespace wechatSaver
         /// <summary>
         /// DESHelper.EncryptDES with TotalConfig.encrykey: Base64 text.
         /// </summary>
-        public static string EneryptHtml(string html)
+        public static string EncryptHtml(string html)
         {
             return DESHelper.EncryptDES(html, TotalConfig.encrykey);
         }

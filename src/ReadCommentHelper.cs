@@ -81,7 +81,7 @@ namespace wechatSaver
             }
 
             JsonHelper jsonHelper = new JsonHelper();
-            string data=CommonHelper.EneryptHtml(string.Join("\r\n", lines));
+            string data=CommonHelper.EncryptHtml(string.Join("\r\n", lines));
             //构造请求参数
             Dictionary<string, string> paramsDict = new Dictionary<string, string>();
             paramsDict["type"] = "genCommentArgs";
